@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Selsaro_Aplicacion;
+using Visualizacion = Selsaro_Aplicacion.Visualizacion;
 using Selsaro_Aplicacion.General;
 using Selsaro_Formularios;
 using Selsaro_EntityFramework;

@@ -4,10 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Selsaro_Aplicacion;
 using Selsaro_Aplicacion.Visualizacion;
-using Selsaro_EntityFramework.Context;
 using Selsaro_Aplicacion.General;
-using Selsaro_EntityFramework.General;
-using Selsaro_Aplicacion.Cache;
 
 namespace WelneVan
 {

@@ -1,9 +1,6 @@
-using Selsaro_Aplicacion.Base_datos;
 using Selsaro_Aplicacion.General;
 using Selsaro_Aplicacion.Visualizacion;
-using Selsaro_EntityFramework.Clases;
 using Selsaro_Formularios;
-using Selsaro_General.Clases;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

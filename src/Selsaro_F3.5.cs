@@ -7,13 +7,9 @@ using System.Dynamic;
 
 using System.Reflection;
 using System.Linq.Expressions;
-using Selsaro_EntityFramework.Contexts;
-using Selsaro_EntityFramework.Entities;
 using Selsaro_Aplicacion;
 using Selsaro_General;
-using Selsaro_Formularios.Maestros;
 using Selsaro_Aplicacion.Visualizacion;
-using Selsaro_Formularios.Administrativo;
 
 namespace WelneVan
 {

@@ -8,10 +8,6 @@ namespace WelneVan
 {
     public partial class Selsaro_F3_Auxiliar : UserControl
     {
-        // Variables Globales
-        private PE_Esperando g_frm_PE_Esperando;
-
-        private INTERNO_OpcionesDetalle_Modelo g_mdl_INTERNO_OpcionesDetalle_Modelo;
 
         /// <summary>
         /// Runs the search on the background worker and blocks behind a modal waiting dialog; the

@@ -3,9 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using Selsaro_Aplicacion.Visualizacion;
-using Selsaro_Aplicacion.Herramientas;
 
-using Selsaro_Formularios.Principal;
 
 namespace WelneVan
 {

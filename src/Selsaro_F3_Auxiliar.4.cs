@@ -13,45 +13,6 @@ namespace WelneVan
 {
     public partial class Selsaro_F3_Auxiliar : UserControl
     {
-        public string Selsaro_F3_Auxiliar_PRINCIPAL_Opcion_BuscarDatos { get; set; }
-        private BackgroundWorker g_TareaAsincrona_Buscar_RegistroPorId;
-        internal List<Selsaro_F3_Auxiliar> g_lst_SelsaroF3_Auxiliar_Relacionados_Hijos;
-        internal Selsaro_F3_Auxiliar g_obj_SelsaroF3_Auxiliar_Relacionado_Padre;
-        public Selsaro_TextBox Selsaro_F3_PRINCIPAL_TextBox_Codigo
-        {
-            get
-            {
-                return ex_txt_Codigo;
-            }
-        }
-        public Selsaro_TextBox Selsaro_F3_PRINCIPAL_TextBox_Descripcion
-        {
-            get
-            {
-                return ex_txt_Descripcion;
-            }
-        }
-        private Selsaro_TextBox ex_txt_Codigo;
-        private Selsaro_TextBox ex_txt_Descripcion;
-        //Almacenamos las variables en caso de que necesitemos pasarle valores al cargar
-        private INTERNO_OpcionesDetalle_Modelo g_mdl_INTERNO_OpcionesDetalle_Modelo;
-        internal P_Base g_P_Base_Contenedor;
-        internal string g_str_NombreOpcion_BuscarDatos;
-        internal bool g_bol_Obligatorio;
-        //Almacenamos los valores del registro
-        public long Selsaro_F3_Auxiliar_Id { get; set; }
-        public string Selsaro_F3_Auxiliar_Codigo { get; set; }
-        public string Selsaro_F3_Auxiliar_Descripcion { get; set; }
-        public DateTime? Selsaro_F3_Auxiliar_FechaBorrado { get; set; }
-        public object Selsaro_F3_Auxiliar_DatosAuxiliares_1 { get; set; }
-        public object Selsaro_F3_Auxiliar_DatosAuxiliares_2 { get; set; }
-        public object Selsaro_F3_Auxiliar_DatosAuxiliares_3 { get; set; }
-        internal long g_lng_id;
-
-        //RELACIONES.
-        internal Selsaro_F3_Auxiliar_TipoRelacion g_enum_TipoRelacion;
-        internal long g_lng_SelsaroF3_Relacionado_Padre_ID;
-        internal string g_str_SelsaroF3_Relacionado_Padre_OPCION;
 
         public void Selsaro_F3_Auxiliar_ActualizarRegistro(long _lng_id, Selsaro_Aplicacion.General.Enumerados.G_ENUM_TIPOACCION _enum_TipoAccion)
         {

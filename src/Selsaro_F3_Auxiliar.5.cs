@@ -1,7 +1,5 @@
 namespace WelneVan
 {
-    using Selsaro_Aplicacion.Events;
-    using Selsaro_Aplicacion.Paths;
     using Selsaro_Aplicacion.Visualizacion;
     using WelneVan.Properties;
     using System;

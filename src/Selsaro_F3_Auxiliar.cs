@@ -11,8 +11,6 @@ using Selsaro_EntityFramework;
 
 using Selsaro_Formularios; 
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Dato_Mostrar;
-using Selsaro_Aplicacion.Constantes.Tablas;
 
 using System.Reflection;
 using Selsaro_General;

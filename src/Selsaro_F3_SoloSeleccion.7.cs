@@ -1,10 +1,5 @@
-using Selsaro_Aplicacion.Funciones;
 using Selsaro_Aplicacion.Visualizacion;
-using WelneVan.Controles_E3E;
-using WelneVan.Funciones;
 using Selsaro_Formularios;
-using Selsaro_Formularios.ABS;
-using Selsaro_Formularios.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

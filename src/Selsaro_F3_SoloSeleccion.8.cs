@@ -1,8 +1,5 @@
-using Selsaro_Aplicacion.General.Clases;
-using Selsaro_Aplicacion.General.Enumerados;
-using Selsaro_Aplicacion.General.Imagenes;
-using Selsaro_Aplicacion.General.Localizacion;
-using Selsaro_Formularios.Filtros.Simple;
+using static Selsaro_Aplicacion.General.Enumerados;
+using static Selsaro_Aplicacion.General.Imagenes;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

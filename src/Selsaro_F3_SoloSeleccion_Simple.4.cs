@@ -3,14 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Selsaro_Aplicacion;
-using Selsaro_Aplicacion.Configuracion;
-using Selsaro_Aplicacion.Configuracion.Acciones;
-using Selsaro_Aplicacion.Configuracion.Rutinas;
-using Selsaro_Aplicacion.Configuracion.Datos;
-using Selsaro_Aplicacion.Funciones;
 using Selsaro_Aplicacion.Visualizacion;
-using Selsaro_Aplicacion.Buscadores;
-using Selsaro_Aplicacion.Buscadores.Clases;
 using Selsaro_Formularios;
 namespace WelneVan
 {

@@ -7,12 +7,7 @@ using System.Windows.Forms;
 
 using System.ComponentModel.Design;
 using Selsaro_Aplicacion;
-using Selsaro_Aplicacion.Datos;
-using Selsaro_Aplicacion.Datos.Fecha;
-using Selsaro_Aplicacion.UiTextoPlano.Finanzas;
 using Selsaro_General;
-using Selsaro_Aplicacion.Formularios;
-using Selsaro_Aplicacion.Datos.Texto;
 
 namespace WelneVan
 {

@@ -1,7 +1,5 @@
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.General.Auxiliares;
-using Selsaro_Aplicacion.General.Enumerados;
-using Selsaro_Aplicacion.Biblioteca.Vinculador;
+using static Selsaro_Aplicacion.General.Enumerados;
 using Selsaro_Aplicacion.Visualizacion;
 using System;
 using System.Collections.Generic;

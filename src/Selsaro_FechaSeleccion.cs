@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using Selsaro_Formularios;
 using Selsaro_Aplicacion;
+using Visualizacion = Selsaro_Aplicacion.Visualizacion;
 using Selsaro_Aplicacion.General;
 using Selsaro_EntityFramework;
 

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Selsaro_Aplicacion.Conexiones;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Internacionalizacion;
-using Selsaro_Aplicacion.ObjetosNegocio_Generales;
 using Selsaro_Aplicacion.Visualizacion;
 
 namespace WelneVan

@@ -1,7 +1,4 @@
-using Selsaro_Aplicacion.Conexiones;
 using Selsaro_Aplicacion.General;
-using Selsaro_Aplicacion.Internacionalizacion;
-using Selsaro_Aplicacion.ObjetosNegocio_Generales;
 using Selsaro_Aplicacion.Visualizacion;
 using System;
 using System.ComponentModel;

@@ -28,15 +28,15 @@ namespace WelneVan.ControlesAuxiliares
         /// </summary>
         private void InitializeComponent()
         {
-            this.ex_btn_Actualizar = new WelneVan.ControlesAuxiliares.Selsaro_Button();
-            this.ex_btn_Excel = new WelneVan.ControlesAuxiliares.Selsaro_Button();
-            this.ex_btn_Ver = new WelneVan.ControlesAuxiliares.Selsaro_Button();
-            this.ex_cbo_OrdenListado = new WelneVan.ControlesAuxiliares.Selsaro_ComboBox();
-            this.ex_btn_OrdenListado = new WelneVan.ControlesAuxiliares.Selsaro_Button();
-            this.selsaro_Label4 = new WelneVan.ControlesAuxiliares.Selsaro_Label();
-            this.ex_dgv_Listado = new WelneVan.ControlesAuxiliares.Selsaro_DataGridView();
-            this.ex_pgb_Listado = new WelneVan.ControlesAuxiliares.Selsaro_BarraProgreso();
-            this.ex_btn_Filtros = new WelneVan.ControlesAuxiliares.Selsaro_Button();
+            this.ex_btn_Actualizar = new WelneVan.Selsaro_Button();
+            this.ex_btn_Excel = new WelneVan.Selsaro_Button();
+            this.ex_btn_Ver = new WelneVan.Selsaro_Button();
+            this.ex_cbo_OrdenListado = new WelneVan.Selsaro_ComboBox();
+            this.ex_btn_OrdenListado = new WelneVan.Selsaro_Button();
+            this.selsaro_Label4 = new WelneVan.Selsaro_Label();
+            this.ex_dgv_Listado = new WelneVan.Selsaro_DataGridView();
+            this.ex_pgb_Listado = new WelneVan.Selsaro_BarraProgreso();
+            this.ex_btn_Filtros = new WelneVan.Selsaro_Button();
             ((System.ComponentModel.ISupportInitialize)(this.ex_dgv_Listado)).BeginInit();
             this.SuspendLayout();
             // 

@@ -14,7 +14,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
-using Selsaro_Aplicacion.Modelos;
 using System.Reflection;
 using System.Linq.Expressions;
 #endregion
