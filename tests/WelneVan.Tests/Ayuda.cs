@@ -1,0 +1,85 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace WelneVan.Tests
+{
+    /// <summary>Ayudas de las pruebas: llamar a miembros privados de los controles como lo hace Windows Forms.</summary>
+    internal static class Ayuda
+    {
+        /// <summary>
+        /// Ejecuta la prueba en un hilo de interfaz propio, con el contexto de Windows Forms, como
+        /// el hilo principal del programa: las tareas en segundo plano vuelven a él.
+        /// </summary>
+        public static void UI(Action _act_Prueba)
+        {
+            Exception l_exc = null;
+            System.Threading.Thread l_thr = new System.Threading.Thread(() =>
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                try { _act_Prueba(); }
+                catch (Exception e) { l_exc = e; }
+                finally
+                {
+                    foreach (Form l_frm in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))
+                    {
+                        l_frm.Close();
+                    }
+                }
+            });
+            l_thr.SetApartmentState(System.Threading.ApartmentState.STA);
+            l_thr.Start();
+            if (!l_thr.Join(TimeSpan.FromSeconds(60)))
+            {
+                throw new TimeoutException("La prueba no terminó.");
+            }
+            if (l_exc != null)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(l_exc).Throw();
+            }
+        }
+
+        public static object Llamar(object _obj, string _str_Metodo, params object[] _arr_Parametros)
+        {
+            Type l_typ = _obj.GetType();
+            while (l_typ != null)
+            {
+                MethodInfo l_mth = l_typ.GetMethod(_str_Metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (l_mth != null)
+                {
+                    return l_mth.Invoke(_obj, _arr_Parametros);
+                }
+                l_typ = l_typ.BaseType;
+            }
+            throw new MissingMethodException(_obj.GetType().Name, _str_Metodo);
+        }
+
+        public static T Campo<T>(object _obj, string _str_Campo)
+        {
+            Type l_typ = _obj.GetType();
+            while (l_typ != null)
+            {
+                FieldInfo l_fld = l_typ.GetField(_str_Campo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (l_fld != null)
+                {
+                    return (T)l_fld.GetValue(_obj);
+                }
+                l_typ = l_typ.BaseType;
+            }
+            throw new MissingFieldException(_obj.GetType().Name, _str_Campo);
+        }
+
+        public static TextBox Interna(Selsaro_TextBox _txt)
+        {
+            return Campo<TextBox>(_txt, "g_obj_TextBox_Principal");
+        }
+
+        public static KeyPressEventArgs Tecla(object _obj, string _str_Metodo, char _chr_Tecla)
+        {
+            KeyPressEventArgs l_kpe = new KeyPressEventArgs(_chr_Tecla);
+            Llamar(_obj, _str_Metodo, _obj, l_kpe);
+            return l_kpe;
+        }
+    }
+}
