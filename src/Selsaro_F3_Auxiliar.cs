@@ -245,10 +245,10 @@ namespace WelneVan
                 }
 
                 /// <summary>
-                /// This controls the visibility of the Ver button; ex_btn_Add is not changed here,
-                /// and g_bol_BotonAdd_Visible is not read in this class.
+                /// This controls the visibility of the Add button; g_bol_BotonAdd_Visible is not
+                /// read in this class.
                 /// </summary>
-                public bool Selsaro_F3_Auxiliar_PRINCIPAL_PermitirAdd { set { ex_btn_Ver.Visible = value; } }
+                public bool Selsaro_F3_Auxiliar_PRINCIPAL_PermitirAdd { set { ex_btn_Add.Visible = value; } }
             #endregion
             #region "TEMAS PRINCIPALES(CODIGO - DESCRIPCION - TITULO - ID - ESTADO)"
 

@@ -8,16 +8,35 @@ namespace WelneVan.Tests
     /// <summary>Ayudas de las pruebas: llamar a miembros privados de los controles como lo hace Windows Forms.</summary>
     internal static class Ayuda
     {
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> g_col_Pruebas = new System.Collections.Concurrent.BlockingCollection<Action>();
+        private static System.Threading.Thread g_thr_Interfaz;
+
         /// <summary>
-        /// Ejecuta la prueba en un hilo de interfaz propio, con el contexto de Windows Forms, como
-        /// el hilo principal del programa: las tareas en segundo plano vuelven a él.
+        /// Ejecuta la prueba en el hilo de interfaz de las pruebas (uno solo, con el contexto de
+        /// Windows Forms, como el hilo principal del programa): las tareas en segundo plano vuelven a él.
         /// </summary>
         public static void UI(Action _act_Prueba)
         {
-            Exception l_exc = null;
-            System.Threading.Thread l_thr = new System.Threading.Thread(() =>
+            lock (g_col_Pruebas)
             {
-                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                if (g_thr_Interfaz == null)
+                {
+                    g_thr_Interfaz = new System.Threading.Thread(() =>
+                    {
+                        System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                        foreach (Action l_act in g_col_Pruebas.GetConsumingEnumerable())
+                        {
+                            l_act();
+                        }
+                    }) { IsBackground = true };
+                    g_thr_Interfaz.SetApartmentState(System.Threading.ApartmentState.STA);
+                    g_thr_Interfaz.Start();
+                }
+            }
+            Exception l_exc = null;
+            System.Threading.ManualResetEventSlim l_mre = new System.Threading.ManualResetEventSlim();
+            g_col_Pruebas.Add(() =>
+            {
                 try { _act_Prueba(); }
                 catch (Exception e) { l_exc = e; }
                 finally
@@ -26,11 +45,10 @@ namespace WelneVan.Tests
                     {
                         l_frm.Close();
                     }
+                    l_mre.Set();
                 }
             });
-            l_thr.SetApartmentState(System.Threading.ApartmentState.STA);
-            l_thr.Start();
-            if (!l_thr.Join(TimeSpan.FromSeconds(60)))
+            if (!l_mre.Wait(TimeSpan.FromSeconds(60)))
             {
                 throw new TimeoutException("La prueba no terminó.");
             }
@@ -68,6 +86,17 @@ namespace WelneVan.Tests
                 l_typ = l_typ.BaseType;
             }
             throw new MissingFieldException(_obj.GetType().Name, _str_Campo);
+        }
+
+        /// <summary>Atiende los mensajes de la interfaz hasta que se cumple la condición (las búsquedas en segundo plano).</summary>
+        public static void Esperar(Func<bool> _fnc_Condicion)
+        {
+            DateTime l_dtt_Limite = DateTime.Now.AddSeconds(10);
+            while (!_fnc_Condicion() && DateTime.Now < l_dtt_Limite)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
         }
 
         public static TextBox Interna(Selsaro_TextBox _txt)

@@ -9,7 +9,7 @@ namespace WelneVan.Tests
     public class EntradasTests
     {
         [Fact]
-        public void TextBox_Decimales_RechazaPasadoElLimiteYUnaSegundaComa()
+        public void TextBox_Decimales_RechazaPasadoElLimiteYUnaSegundaComa() => Ayuda.UI(() =>
         {
             Selsaro_TextBox l_txt = new Selsaro_TextBox { Selsaro_TextBox_Tipos = Enumerados.G_ENUM_TEXTBOX_TIPODATO.Decimales, Selsaro_TextBox_Tipo_Decimal_Enteros = 5, Selsaro_TextBox_Tipo_Decimal_Decimales = 2 };
             object l_obj = Ayuda.Interna(l_txt);
@@ -22,10 +22,10 @@ namespace WelneVan.Tests
             KeyPressEventArgs l_kpe = Ayuda.Tecla(l_obj, "txt_KeyPress", '.');
             Assert.False(l_kpe.Handled);
             Assert.Equal(',', l_kpe.KeyChar);
-        }
+        });
 
         [Fact]
-        public void TextBox_Digitos_LimitaYDevuelveVacioSiNoEsNumero()
+        public void TextBox_Digitos_LimitaYDevuelveVacioSiNoEsNumero() => Ayuda.UI(() =>
         {
             Selsaro_TextBox l_txt = new Selsaro_TextBox { Selsaro_TextBox_Tipos = Enumerados.G_ENUM_TEXTBOX_TIPODATO.Digitos, Selsaro_TextBox_Tipo_Decimal_Enteros = 3 };
             object l_obj = Ayuda.Interna(l_txt);
@@ -37,10 +37,10 @@ namespace WelneVan.Tests
             Assert.Equal("123", l_txt.Text);
             ((TextBox)l_obj).Text = "abc";
             Assert.Equal("", l_txt.Text);
-        }
+        });
 
         [Fact]
-        public void TextBox_AlSalir_RellenaLaCuentaOFormateaDecimales()
+        public void TextBox_AlSalir_RellenaLaCuentaOFormateaDecimales() => Ayuda.UI(() =>
         {
             Selsaro_TextBox l_txt = new Selsaro_TextBox();
             l_txt.Selsaro_TextBox_AutoCompletar_Mayor(new INTERNO_ValoresGenerales_Modelo { Control_Contabilidad = new INTERNO_Control_Contabilidad_Modelo { numeroDigitosContabilidad = 8 } });
@@ -54,10 +54,10 @@ namespace WelneVan.Tests
             ((TextBox)l_obj_Decimal).Text = "5";
             Ayuda.Llamar(l_obj_Decimal, "txt_LostFocus", l_obj_Decimal, EventArgs.Empty);
             Assert.Equal(string.Format("{0:0.00}", 5m), l_txt_Decimal.Text);
-        }
+        });
 
         [Fact]
-        public void TextBox_Obligatorio_PintaElFondoYReenviaLosEventosConElControl()
+        public void TextBox_Obligatorio_PintaElFondoYReenviaLosEventosConElControl() => Ayuda.UI(() =>
         {
             Selsaro_TextBox l_txt = new Selsaro_TextBox { Selsaro_TextBox_Obligatorio = true };
             Assert.Equal(Colores.G_COLOR_FONDO_OBLIGATORIO, l_txt.Selsaro_TextBox_Fondo);
@@ -65,6 +65,6 @@ namespace WelneVan.Tests
             l_txt.Selsaro_TextBox_Evento_TextChanged += (s, e) => l_obj_Emisor = s;
             ((TextBox)Ayuda.Interna(l_txt)).Text = "x";
             Assert.Same(l_txt, l_obj_Emisor);
-        }
+        });
     }
 }

@@ -50,5 +50,146 @@ namespace WelneVan.Tests
             Assert.Equal(Colores.G_COLOR_FONDO_ERROR, l_f3.Selsaro_F3_PRINCIPAL_TextBox_Descripcion.Selsaro_TextBox_Fondo);
             Assert.Equal(2, l_int_Terminos);
         });
+    
+        [Fact]
+        public void F3_ListaFiltradaPorElTexto_ElegirRellenaElCampo() => Ayuda.UI(() =>
+        {
+            P_Base l_frm;
+            Selsaro_F3 l_f3 = Nuevo("VTA_CLIENTE", out l_frm);
+            l_f3.Selsaro_F3_PRINCIPAL_TextBox_Descripcion.Text = "tres";
+            Ayuda.Llamar(l_f3, "F3_Pulsado", l_f3.Selsaro_F3_PRINCIPAL_TextBox_Descripcion);
+            dynamic l_frm_Listado = Pantalla.Abierto("FRM_Listado");
+            Assert.Equal(1, l_frm_Listado.g_lst_Registros.Count);
+            l_frm_Listado.Seleccionar(0);
+            Ayuda.Esperar(() => l_f3.Selsaro_F3_Id == 102);
+            Assert.Equal(102, l_f3.Selsaro_F3_Id);
+            Assert.Equal("C003", l_f3.Selsaro_F3_Codigo);
+            Assert.Equal("Cliente Tres", l_f3.Selsaro_F3_Descripcion);
+        });
+
+        [Fact]
+        public void F3_VerYAñadir_AbrenLaFichaYGrabarActualizaElCampo() => Ayuda.UI(() =>
+        {
+            P_Base l_frm;
+            Selsaro_F3 l_f3 = Nuevo("VTA_CLIENTE", out l_frm);
+            Escribir_Y_Salir(l_f3, "Codigo", "C001");
+            Ayuda.Llamar(l_f3, "ex_btn_Ver_Click", l_f3, EventArgs.Empty);
+            dynamic l_frm_Ficha = Pantalla.Abierto("FRM_Mantenimiento");
+            Assert.Equal(100, l_frm_Ficha.g_reg_Registro.Id);
+            l_frm_Ficha.g_txt_Descripcion.Text = "Cliente Uno SL";
+            l_frm_Ficha.Grabar();
+            Ayuda.Esperar(() => l_f3.Selsaro_F3_Descripcion == "Cliente Uno SL");
+            Assert.Equal("Cliente Uno SL", l_f3.Selsaro_F3_Descripcion);
+
+            Ayuda.Llamar(l_f3, "ex_btn_Add_Click", l_f3, EventArgs.Empty);
+            l_frm_Ficha = Pantalla.Abierto("FRM_Mantenimiento");
+            Assert.Equal(-1, l_frm_Ficha.g_reg_Registro.Id);
+            l_frm_Ficha.g_txt_Codigo.Text = "C009";
+            l_frm_Ficha.g_txt_Descripcion.Text = "Cliente Nuevo";
+            l_frm_Ficha.Grabar();
+            Ayuda.Esperar(() => l_f3.Selsaro_F3_Codigo == "C009");
+            Assert.Equal("Cliente Nuevo", l_f3.Selsaro_F3_Descripcion);
+            Assert.True(l_f3.Selsaro_F3_Id > 102);
+        });
+
+        [Fact]
+        public void F3_Hijo_BuscaConElIdDelPadre_YBorrarElPadreVaciaAlHijo() => Ayuda.UI(() =>
+        {
+            Selsaro_F3 l_f3_Pais = new Selsaro_F3();
+            Selsaro_F3 l_f3_Provincia = new Selsaro_F3();
+            P_Base l_frm = Pantalla.Nueva(l_f3_Pais, l_f3_Provincia);
+            l_f3_Pais.Selsaro_F3_PantallaContenedora = l_frm;
+            l_f3_Provincia.Selsaro_F3_PantallaContenedora = l_frm;
+            l_f3_Pais.Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos = "GEN_PAIS";
+            l_f3_Provincia.Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos = "GEN_PROVINCIA";
+            l_f3_Pais.Selsaro_F3_RELACIONAL_TipoRelacion = Selsaro_F3.Selsaro_F3_TipoRelacion.Padre;
+            l_f3_Pais.Selsaro_F3_RELACIONADOS_Objetos_Hijos = new System.Collections.Generic.List<Selsaro_F3> { l_f3_Provincia };
+            l_f3_Provincia.Selsaro_F3_RELACIONAL_TipoRelacion = Selsaro_F3.Selsaro_F3_TipoRelacion.Hijo;
+            l_f3_Provincia.Selsaro_F3_RELACIONADO_Objeto_Padre = l_f3_Pais;
+            l_frm.Show();
+
+            Escribir_Y_Salir(l_f3_Pais, "Codigo", "PT");
+            Escribir_Y_Salir(l_f3_Provincia, "Codigo", "28");
+            Assert.Equal(-1, l_f3_Provincia.Selsaro_F3_Id);
+            Escribir_Y_Salir(l_f3_Provincia, "Codigo", "LIS");
+            Assert.Equal(12, l_f3_Provincia.Selsaro_F3_Id);
+
+            l_f3_Pais.Selsaro_F3_ActualizarRegistro(-1, Enumerados.G_ENUM_TIPOACCION.BORRAR_REGISTRO);
+            Assert.Equal(-1, l_f3_Pais.Selsaro_F3_Id);
+            Assert.Equal(-1, l_f3_Provincia.Selsaro_F3_Id);
+            Assert.Equal("", l_f3_Provincia.Selsaro_F3_Descripcion);
+            Assert.False(l_f3_Provincia.Enabled);
+        });
+
+        [Fact]
+        public void SoloSeleccion_BuscaPorCodigoYPorLista() => Ayuda.UI(() =>
+        {
+            Selsaro_F3_SoloSeleccion l_f3 = new Selsaro_F3_SoloSeleccion();
+            P_Base l_frm = Pantalla.Nueva(l_f3);
+            l_f3.Selsaro_F3_SoloSeleccion_PantallaContenedora = l_frm;
+            l_f3.Selsaro_F3_SoloSeleccion_PRINCIPAL_Opcion_BuscarDatos = "GEN_PAIS";
+            l_frm.Show();
+            Assert.Equal("País", l_f3.Selsaro_F3_SoloSeleccion_Titulo);
+            Selsaro_TextBox l_txt = Ayuda.Campo<Selsaro_TextBox>(l_f3, "ex_txt_Codigo");
+            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_GotFocus", l_txt, EventArgs.Empty);
+            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_KeyDown", l_txt, new KeyEventArgs(Keys.A));
+            l_txt.Text = "FR";
+            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_LostFocus", l_txt, EventArgs.Empty);
+            Ayuda.Esperar(() => l_f3.Selsaro_F3_SoloSeleccion_Id == 3);
+            Assert.Equal("Francia", l_f3.Selsaro_F3_SoloSeleccion_Descripcion);
+
+            l_txt.Text = "P";
+            Ayuda.Llamar(l_f3, "F3_Pulsado", l_txt);
+            dynamic l_frm_Listado = Pantalla.Abierto("FRM_Listado");
+            l_frm_Listado.Seleccionar(0);
+            Ayuda.Esperar(() => l_f3.Selsaro_F3_SoloSeleccion_Id == 2);
+            Assert.Equal("Portugal", l_f3.Selsaro_F3_SoloSeleccion_Descripcion);
+        });
+
+        [Fact]
+        public void SoloSeleccionSimple_BuscaPorCodigoYPorLista() => Ayuda.UI(() =>
+        {
+            Selsaro_F3_SoloSeleccion_Simple l_f3 = new Selsaro_F3_SoloSeleccion_Simple();
+            P_Base l_frm = Pantalla.Nueva(l_f3);
+            l_f3.Selsaro_F3_SoloSeleccion_Simple_PantallaContenedora = l_frm;
+            l_f3.Selsaro_F3_SoloSeleccion_Simple_PRINCIPAL_Opcion_BuscarDatos = "GEN_TIPOVIA";
+            l_frm.Show();
+            Assert.Equal("Tipo de vía", l_f3.Selsaro_F3_SoloSeleccion_Simple_Titulo);
+            Selsaro_TextBox l_txt = l_f3.Selsaro_F3_SoloSeleccion_Simple_PRINCIPAL_TextBox_Codigo;
+            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_GotFocus", l_txt, EventArgs.Empty);
+            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_KeyDown", l_txt, new KeyEventArgs(Keys.A));
+            l_txt.Text = "AV";
+            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_LostFocus", l_txt, EventArgs.Empty);
+            Ayuda.Esperar(() => l_f3.Selsaro_F3_SoloSeleccion_Simple_Id == 41);
+            Assert.Equal(41, l_f3.Selsaro_F3_SoloSeleccion_Simple_Id);
+
+            l_txt.Text = "CL";
+            Ayuda.Llamar(l_f3, "F3_Pulsado", l_txt);
+            dynamic l_frm_Listado = Pantalla.Abierto("FRM_Listado");
+            l_frm_Listado.Seleccionar(0);
+            Ayuda.Esperar(() => l_f3.Selsaro_F3_SoloSeleccion_Simple_Id == 40);
+            Assert.Equal("CL", l_f3.Selsaro_F3_SoloSeleccion_Simple_Codigo);
+        });
+
+        [Fact]
+        public void Auxiliar_BuscaPorCodigoYPermitirAddMuestraAñadir() => Ayuda.UI(() =>
+        {
+            Selsaro_F3_Auxiliar l_f3 = new Selsaro_F3_Auxiliar();
+            P_Base l_frm = Pantalla.Nueva(l_f3);
+            l_f3.Selsaro_F3_Auxiliar_PantallaContenedora = l_frm;
+            l_f3.Selsaro_F3_Auxiliar_PRINCIPAL_Opcion_BuscarDatos = "VTA_CLIENTE";
+            l_frm.Show();
+            Assert.Equal("Cliente", l_f3.Selsaro_F3_Auxiliar_Titulo);
+            l_f3.Selsaro_F3_Auxiliar_PRINCIPAL_PermitirAdd = false;
+            Assert.False(Ayuda.Campo<Selsaro_Button>(l_f3, "ex_btn_Add").Visible);
+            Assert.True(Ayuda.Campo<Selsaro_Button>(l_f3, "ex_btn_Ver").Visible);
+            Selsaro_TextBox l_txt = l_f3.Selsaro_F3_PRINCIPAL_TextBox_Codigo;
+            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_GotFocus", l_txt, EventArgs.Empty);
+            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_KeyDown", l_txt, new KeyEventArgs(Keys.A));
+            l_txt.Text = "C002";
+            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_LostFocus", l_txt, EventArgs.Empty);
+            Ayuda.Esperar(() => l_f3.Selsaro_F3_Auxiliar_Id == 101);
+            Assert.Equal("Cliente Dos", l_f3.Selsaro_F3_Auxiliar_Descripcion);
+        });
     }
 }

@@ -22,7 +22,7 @@ namespace WelneVan.Tests
         [InlineData("B12345674", true)]
         [InlineData("B12345675", false)]
         [InlineData("Q2826000H", true)]
-        public void CIFNIF_ValidaNifNieYCifEnEspaña(string _str_Documento, bool _bol_Valido)
+        public void CIFNIF_ValidaNifNieYCifEnEspaña(string _str_Documento, bool _bol_Valido) => Ayuda.UI(() =>
         {
             Selsaro_TextBox_CIFNIF l_usc = new Selsaro_TextBox_CIFNIF { Selsaro_TextBox_CIFNIF_PaisCodigo_Validacion = "ES" };
             l_usc.Selsaro_TextBox_CIFNIF_Valor = _str_Documento.ToLower();
@@ -30,17 +30,17 @@ namespace WelneVan.Tests
             Assert.Equal(_bol_Valido, l_usc.Validar_CIFNIF());
             Assert.Equal(_str_Documento, l_usc.Selsaro_TextBox_CIFNIF_Valor);
             Assert.Equal(_bol_Valido ? Color.White : Colores.G_COLOR_FONDO_ERROR, Caja(l_usc, "ex_txt_CIFNIF").Selsaro_TextBox_Fondo);
-        }
+        });
 
         [Fact]
-        public void CIFNIF_OtroPais_NoSeComprueba()
+        public void CIFNIF_OtroPais_NoSeComprueba() => Ayuda.UI(() =>
         {
             Selsaro_TextBox_CIFNIF l_usc = new Selsaro_TextBox_CIFNIF { Selsaro_TextBox_CIFNIF_PaisCodigo_Validacion = "FR", Selsaro_TextBox_CIFNIF_Valor = "12345678A" };
             Assert.True(l_usc.Validar_CIFNIF());
-        }
+        });
 
         [Fact]
-        public void IBAN_ConLaMascara_ValidaElDigitoDeControl()
+        public void IBAN_ConLaMascara_ValidaElDigitoDeControl() => Ayuda.UI(() =>
         {
             Selsaro_TextBox_IBAN l_usc = new Selsaro_TextBox_IBAN();
             Assert.True(l_usc.Validar_IBAN());
@@ -49,10 +49,10 @@ namespace WelneVan.Tests
             l_usc.Selsaro_TextBox_IBAN_Valor = "ES9221000418450200051332";
             Assert.False(l_usc.Validar_IBAN());
             Assert.True(Funciones.Validar_IBAN("ES91 2100  0418  4502  0005  1332    "));
-        }
+        });
 
         [Fact]
-        public void Email_Y_URL_Validan_YLaURLAñadeElProtocolo()
+        public void Email_Y_URL_Validan_YLaURLAñadeElProtocolo() => Ayuda.UI(() =>
         {
             Selsaro_TextBox_Email l_usc_Email = new Selsaro_TextBox_Email();
             Assert.True(l_usc_Email.Validar_Email());
@@ -68,10 +68,10 @@ namespace WelneVan.Tests
             Assert.Equal("http://www.empresa.es", l_usc_URL.Selsaro_TextBox_URL_Valor);
             l_usc_URL.Selsaro_TextBox_URL_Valor = "no es una url";
             Assert.False(l_usc_URL.Validar_URL());
-        }
+        });
 
         [Fact]
-        public void FechaSeleccion_FechaRealPasaYFechaImposibleMarcaError()
+        public void FechaSeleccion_FechaRealPasaYFechaImposibleMarcaError() => Ayuda.UI(() =>
         {
             Selsaro_FechaSeleccion l_usc = new Selsaro_FechaSeleccion();
             int l_int_Avisos = 0;
@@ -81,6 +81,6 @@ namespace WelneVan.Tests
             l_usc.Selsaro_FechaSeleccion_Fecha = "31/02/2024";
             Assert.Equal(1, l_int_Avisos);
             Assert.Equal(Colores.G_COLOR_FONDO_ERROR, Ayuda.Campo<Selsaro_TextBox_ConMascara>(l_usc, "ex_txtm_Fecha").Selsaro_TextBox_ConMascara_Fondo);
-        }
+        });
     }
 }
