@@ -13,8 +13,8 @@ namespace Selsaro_Formularios
         public PE_Calendario(string _str_Fecha)
         {
             DateTime l_dtt_Fecha;
-            if (DateTime.TryParse(_str_Fecha, CultureInfo.CurrentCulture, DateTimeStyles.None, out l_dtt_Fecha)
-                || DateTime.TryParseExact(_str_Fecha, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out l_dtt_Fecha))
+            if (DateTime.TryParseExact(_str_Fecha, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out l_dtt_Fecha)
+                || DateTime.TryParse(_str_Fecha, CultureInfo.CurrentCulture, DateTimeStyles.None, out l_dtt_Fecha))
             {
                 g_mcl_Calendario.SetDate(l_dtt_Fecha);
             }

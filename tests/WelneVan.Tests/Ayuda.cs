@@ -88,6 +88,30 @@ namespace WelneVan.Tests
             throw new MissingFieldException(_obj.GetType().Name, _str_Campo);
         }
 
+        /// <summary>
+        /// Cuando se abra un formulario del tipo indicado (un diálogo modal, un mensaje), hace con
+        /// él la acción, como lo haría el usuario. Devuelve cuántas veces se abrió.
+        /// </summary>
+        public static Func<int> Al_Abrirse(string _str_Tipo, Action<Form> _act_Accion)
+        {
+            int l_int_Veces = 0;
+            System.Windows.Forms.Timer l_tmr = new System.Windows.Forms.Timer { Interval = 20 };
+            l_tmr.Tick += (s, e) =>
+            {
+                foreach (Form l_frm in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))
+                {
+                    if (l_frm.GetType().Name.Contains(_str_Tipo) && l_frm.Visible && l_frm.Tag as string != "atendido")
+                    {
+                        l_frm.Tag = "atendido";
+                        l_int_Veces++;
+                        _act_Accion(l_frm);
+                    }
+                }
+            };
+            l_tmr.Start();
+            return () => l_int_Veces;
+        }
+
         /// <summary>Atiende los mensajes de la interfaz hasta que se cumple la condición (las búsquedas en segundo plano).</summary>
         public static void Esperar(Func<bool> _fnc_Condicion)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Selsaro_Aplicacion.General;
@@ -81,6 +82,45 @@ namespace WelneVan.Tests
             l_usc.Selsaro_FechaSeleccion_Fecha = "31/02/2024";
             Assert.Equal(1, l_int_Avisos);
             Assert.Equal(Colores.G_COLOR_FONDO_ERROR, Ayuda.Campo<Selsaro_TextBox_ConMascara>(l_usc, "ex_txtm_Fecha").Selsaro_TextBox_ConMascara_Fondo);
+        });
+    
+        [Fact]
+        public void FechaSeleccion_ElBotonAbreElCalendarioYCopiaLaFechaElegida() => Ayuda.UI(() =>
+        {
+            Selsaro_FechaSeleccion l_usc = new Selsaro_FechaSeleccion();
+            Pantalla.Nueva(l_usc).Show();
+            l_usc.Selsaro_FechaSeleccion_Fecha = "10/05/2026";
+            Func<int> l_fnc_Veces = Ayuda.Al_Abrirse("PE_Calendario", f =>
+            {
+                MonthCalendar l_mcl = Ayuda.Campo<MonthCalendar>(f, "g_mcl_Calendario");
+                Assert.Equal(new DateTime(2026, 5, 10), l_mcl.SelectionStart);
+                Ayuda.Llamar(l_mcl, "OnDateSelected", new DateRangeEventArgs(new DateTime(2026, 5, 21), new DateTime(2026, 5, 21)));
+            });
+            Ayuda.Llamar(l_usc, "ex_btn_Calendario_Click", l_usc, EventArgs.Empty);
+            Assert.Equal(1, l_fnc_Veces());
+            Assert.Equal("21/05/2026", l_usc.Selsaro_FechaSeleccion_Fecha);
+        });
+
+        [Fact]
+        public void CalendarioMes_NavegaYAvisaDelDiaYDeLaSemana() => Ayuda.UI(() =>
+        {
+            Selsaro_CalendarioMes l_cal = new Selsaro_CalendarioMes();
+            l_cal.Fechas(new DateTime(2026, 3, 11), new DateTime(2026, 3, 11), "2");
+            Assert.Equal("Marzo", Ayuda.Campo<Control>(l_cal, "ex_lbl_Mes").Text);
+            Ayuda.Llamar(l_cal, "ex_btn_Mes_Adelante_Click", l_cal, EventArgs.Empty);
+            Assert.Equal("Abril", Ayuda.Campo<Control>(l_cal, "ex_lbl_Mes").Text);
+            Ayuda.Llamar(l_cal, "ex_btn_Anyo_Atras_Click", l_cal, EventArgs.Empty);
+            Assert.Equal("2025", Ayuda.Campo<Control>(l_cal, "ex_lbl_Anyo").Text);
+
+            List<INTERNO_EventArgs_TresValores> l_lst = new List<INTERNO_EventArgs_TresValores>();
+            l_cal.Selsaro_CalendarioMes_Seleccion_Fechas += (s, e) => l_lst.Add(e);
+            Control l_lbl_Dia = Ayuda.Campo<Control>(l_cal, "ex_lbl_Dia_10");
+            Ayuda.Llamar(l_cal, "Evento_Dia_Click", l_lbl_Dia, EventArgs.Empty);
+            Assert.Equal(l_lbl_Dia.Tag, l_lst[0].Valor1);
+            Assert.Equal(l_lbl_Dia.Tag, l_lst[0].Valor2);
+            Ayuda.Llamar(l_cal, "Evento_Semana_Click", Ayuda.Campo<Control>(l_cal, "ex_lbl_Semana_2"), EventArgs.Empty);
+            Assert.Equal(Ayuda.Campo<Control>(l_cal, "ex_lbl_Dia_8").Tag, l_lst[1].Valor1);
+            Assert.Equal(Ayuda.Campo<Control>(l_cal, "ex_lbl_Dia_14").Tag, l_lst[1].Valor2);
         });
     }
 }
