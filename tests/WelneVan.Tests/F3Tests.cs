@@ -19,7 +19,7 @@ namespace WelneVan.Tests
             return l_f3;
         }
 
-        private static void Escribir_Y_Salir(Selsaro_F3 _f3, string _str_Caja, string _str_Texto)
+        internal static void Escribir_Y_Salir(Selsaro_F3 _f3, string _str_Caja, string _str_Texto)
         {
             Selsaro_TextBox l_txt = _str_Caja == "Codigo" ? _f3.Selsaro_F3_PRINCIPAL_TextBox_Codigo : _f3.Selsaro_F3_PRINCIPAL_TextBox_Descripcion;
             Ayuda.Llamar(_f3, "ex_txt_" + _str_Caja + "_Selsaro_TextBox_Evento_GotFocus", l_txt, EventArgs.Empty);
@@ -72,6 +72,9 @@ namespace WelneVan.Tests
         {
             P_Base l_frm;
             Selsaro_F3 l_f3 = Nuevo("VTA_CLIENTE", out l_frm);
+            Func<int> l_fnc_Mensajes = Ayuda.Al_Abrirse("MessageBox", f => f.Close());
+            Ayuda.Llamar(l_f3, "ex_btn_Ver_Click", l_f3, EventArgs.Empty);
+            Assert.Equal(1, l_fnc_Mensajes());
             Escribir_Y_Salir(l_f3, "Codigo", "C001");
             Ayuda.Llamar(l_f3, "ex_btn_Ver_Click", l_f3, EventArgs.Empty);
             dynamic l_frm_Ficha = Pantalla.Abierto("FRM_Mantenimiento");
