@@ -894,8 +894,8 @@ namespace WelneVan
         }
 
         /// <summary>
-        /// Reads and writes paragraph alignment with EM_GETPARAFORMAT and EM_SETPARAFORMAT on this
-        /// control's own window handle. The wParam of 1 and the mask 8 match SCF_SELECTION and
+        /// Reads and writes paragraph alignment with EM_GETPARAFORMAT and EM_SETPARAFORMAT on the
+        /// window handle of the editor's inner RichTextBox. The wParam of 1 and the mask 8 match SCF_SELECTION and
         /// PFM_ALIGNMENT.
         /// </summary>
         public TextAlign SelectionAlignment
@@ -907,7 +907,7 @@ namespace WelneVan
                 // cbSize has to be the marshalled size of the struct, because it is the value the
                 // control reads to know which PARAFORMAT layout it was given.
                 pARAFORMAT.cbSize = Marshal.SizeOf<PARAFORMAT>(pARAFORMAT);
-                SendMessage(new HandleRef(this, this.Handle), EM_GETPARAFORMAT, 1, ref pARAFORMAT);
+                SendMessage(new HandleRef(this, ex_rtb_Texto.Controls.OfType<RichTextBox>().First().Handle), EM_GETPARAFORMAT, 1, ref pARAFORMAT);
                 // When the returned mask lacks the alignment bit, the alignment is not reported,
                 // and Left is used instead.
                 if ((pARAFORMAT.dwMask & 8u) == 0u)
@@ -923,7 +923,7 @@ namespace WelneVan
                 pARAFORMAT.cbSize = Marshal.SizeOf<PARAFORMAT>(pARAFORMAT);
                 pARAFORMAT.dwMask = 8u;
                 pARAFORMAT.wAlignment = (short)value;
-                SendMessage(new HandleRef(this, this.Handle), EM_SETPARAFORMAT, 1, ref pARAFORMAT);
+                SendMessage(new HandleRef(this, ex_rtb_Texto.Controls.OfType<RichTextBox>().First().Handle), EM_SETPARAFORMAT, 1, ref pARAFORMAT);
             }
         }
 

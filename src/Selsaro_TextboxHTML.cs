@@ -234,7 +234,7 @@ namespace WelneVan
             // The style sheet is added once per control; the flag stops a new sheet on every
             // focus. Zero paragraph margins make Enter start a line directly below, as in a plain
             // textbox.
-            if (!g_bol_SeAplicoEstilo)
+            if (!g_bol_SeAplicoEstilo && g_obj_IHTMLDocument2 != null)
             {
                 IHTMLStyleSheet h_obj_IHTMLStyleSheet = g_obj_IHTMLDocument2.createStyleSheet("", 0);
                 h_obj_IHTMLStyleSheet.cssText = "p { margin: 0; }";
@@ -273,8 +273,9 @@ namespace WelneVan
             // The DOM is taken right after assigning DocumentText and design mode is switched on,
             // making the whole document editable.
             wbr_Principal.DocumentText = "<html><head></head><body></body></html>";
-            g_obj_IHTMLDocument2 = wbr_Principal.Document.DomDocument as IHTMLDocument2;
-            g_obj_IHTMLDocument2.designMode = "On";
+            g_obj_IHTMLDocument2 = wbr_Principal.Document?.DomDocument as IHTMLDocument2;
+            // Without a browser engine there is no document yet; the editor then stays uninitialized.
+            if (g_obj_IHTMLDocument2 != null) g_obj_IHTMLDocument2.designMode = "On";
         }
 
         private void Configurar_Timer()
@@ -436,9 +437,9 @@ namespace WelneVan
         {
             get
             {
-                // Any readyState string not listed is treated as Uninitialized, which keeps the
-                // timer idle.
-                switch (g_obj_IHTMLDocument2.readyState.ToLower())
+                // Any readyState string not listed, or no document, is treated as Uninitialized,
+                // which keeps the timer idle.
+                switch (g_obj_IHTMLDocument2?.readyState.ToLower())
                 {
                     case "uninitialized": return ReadyState.Uninitialized;
                     case "loading": return ReadyState.Loading;
