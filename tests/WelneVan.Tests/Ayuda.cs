@@ -10,6 +10,7 @@ namespace WelneVan.Tests
     {
         private static readonly System.Collections.Concurrent.BlockingCollection<Action> g_col_Pruebas = new System.Collections.Concurrent.BlockingCollection<Action>();
         private static System.Threading.Thread g_thr_Interfaz;
+        private static readonly System.Collections.Generic.List<System.Windows.Forms.Timer> g_lst_Temporizadores = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
 
         /// <summary>
         /// Ejecuta la prueba en el hilo de interfaz de las pruebas (uno solo, con el contexto de
@@ -41,6 +42,8 @@ namespace WelneVan.Tests
                 catch (Exception e) { l_exc = e; }
                 finally
                 {
+                    g_lst_Temporizadores.ForEach(t => t.Dispose());
+                    g_lst_Temporizadores.Clear();
                     foreach (Form l_frm in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))
                     {
                         l_frm.Close();
@@ -109,6 +112,7 @@ namespace WelneVan.Tests
                 }
             };
             l_tmr.Start();
+            g_lst_Temporizadores.Add(l_tmr);
             return () => l_int_Veces;
         }
 
