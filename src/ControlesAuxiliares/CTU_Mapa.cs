@@ -453,21 +453,21 @@ namespace WelneVan.ControlesAuxiliares
                 }
 
                 // A second separator is rejected.
-                if (l_chr_Caracter == ',' && !(((TextBox)sender).Text.IndexOf(',') == -1))
+                if (l_chr_Caracter == ',' && !(((Selsaro_TextBox)sender).Text.IndexOf(',') == -1))
                 {
                     e.Handled = true;
                     return;
                 }
 
                 // A separator cannot be the first character.
-                if (l_chr_Caracter == ',' && ((TextBox)sender).Text.Length == 0)
+                if (l_chr_Caracter == ',' && ((Selsaro_TextBox)sender).Text.Length == 0)
                 {
                     e.Handled = true;
                     return;
                 }
 
                 // A minus is accepted only in an empty box, or when it replaces a selection.
-                if (l_chr_Caracter == '-' && ((TextBox)sender).Text.Length != 0 && ((TextBox)sender).SelectedText.Length == 0)
+                if (l_chr_Caracter == '-' && ((Selsaro_TextBox)sender).Text.Length != 0 && ((Selsaro_TextBox)sender).Selsaro_TextBox_SelectedText.Length == 0)
                 {
                     e.Handled = true;
                     return;
@@ -479,14 +479,14 @@ namespace WelneVan.ControlesAuxiliares
                     e.Handled = true;
                 }
 
-                if (Char.IsDigit(l_chr_Caracter) && ((TextBox)sender).SelectedText.Length == 0 && ((TextBox)sender).Text.IndexOf(',') != -1)
+                if (Char.IsDigit(l_chr_Caracter) && ((Selsaro_TextBox)sender).Selsaro_TextBox_SelectedText.Length == 0 && ((Selsaro_TextBox)sender).Text.IndexOf(',') != -1)
                 {
                     // Stops typing decimals once more than 19 characters follow the comma, but
                     // only when the caret is after the comma. Typing in the integer part still
                     // works.
-                    if (((TextBox)sender).Text.Length - ((TextBox)sender).Text.IndexOf(',') > 19)
+                    if (((Selsaro_TextBox)sender).Text.Length - ((Selsaro_TextBox)sender).Text.IndexOf(',') > 19)
                     {
-                        if (((TextBox)sender).SelectionStart > ((TextBox)sender).Text.IndexOf(','))
+                        if (((Selsaro_TextBox)sender).Selsaro_TextBox_SelectionStart > ((Selsaro_TextBox)sender).Text.IndexOf(','))
                         {
                             e.Handled = true;
                         }

@@ -42,6 +42,7 @@ namespace WelneVan.Tests
                 catch (Exception e) { l_exc = e; }
                 finally
                 {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
                     g_lst_Temporizadores.ForEach(t => t.Dispose());
                     g_lst_Temporizadores.Clear();
                     foreach (Form l_frm in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))

@@ -33,7 +33,11 @@ namespace WelneVan.Tests
         {
             _act_Rellenar(_ctu);
             Ayuda.Esperar(() => !Ayuda.Campo<BackgroundWorker>(_ctu, "g_obj_TareaAsincrona_RellenarGrid").IsBusy);
-            Application.DoEvents();
+            for (int i = 0; i < 10; i++)
+            {
+                System.Threading.Thread.Sleep(10);
+                Application.DoEvents();
+            }
         }
 
         private static object[] Columna(DataGridView _dgv, string _str_Columna)

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using GMap.NET;
+using GMap.NET.MapProviders;
 
 namespace Selsaro_Aplicacion.General
 {
@@ -106,6 +108,22 @@ namespace Selsaro_Aplicacion.General
         public static string G_STR_CALENDARIO_MES_OCTUBRE = "Octubre";
         public static string G_STR_CALENDARIO_MES_NOVIEMBRE = "Noviembre";
         public static string G_STR_CALENDARIO_MES_DICIEMBRE = "Diciembre";
+
+        // Mapas: zoom, proveedores (con su número para guardarlos), posición inicial y el servicio de
+        // geolocalización ({0} dirección, {1} clave), que en esta máquina es el servidor de stubs/Geocodificador.
+        public static int G_INT_MAPAS_ZOOMMINIMO = 1;
+        public static int G_INT_MAPAS_ZOOMMAXIMO = 17;
+        public static int G_INT_MAPAS_ZOOMINICIAL = 6;
+        public static int G_INT_MAPAS_BING_NORMAL = 1;
+        public static int G_INT_MAPAS_BING_SATELITE = 2;
+        public static int G_INT_MAPAS_BING_HIBRIDO = 3;
+        public static GMapProvider G_GMP_MAPAS_BING_NORMAL = GMapProviders.BingMap;
+        public static GMapProvider G_GMP_MAPAS_BING_SATELITE = GMapProviders.BingSatelliteMap;
+        public static GMapProvider G_GMP_MAPAS_BING_HIBRIDO = GMapProviders.BingHybridMap;
+        public static GMapProvider G_GMP_MAPAS_PROVEEDORINICIAL = G_GMP_MAPAS_BING_NORMAL;
+        public static PointLatLng G_PLL_MAPAS_POSICIONINICIAL = new PointLatLng(40.416775, -3.70379);
+        public static string G_STR_MAPAS_DIRECCIONGEOLOCALIZACION = "http://127.0.0.1:8765/maps/api/geocode/json?address={0}&key={1}";
+        public static string G_STR_MAPAS_APKEYGOOGLE = "";
 
         // Partes de la ventana principal (las asigna el programa).
         public static List<string> G_LST_PANTALLASABIERTAS = new List<string>();
