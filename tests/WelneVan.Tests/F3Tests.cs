@@ -44,11 +44,15 @@ namespace WelneVan.Tests
             Assert.True(Ayuda.Interna(l_f3.Selsaro_F3_PRINCIPAL_TextBox_Descripcion).Font.Strikeout);
             Assert.Equal("A58818501", l_f3.Selsaro_F3_DatosAuxiliares_1);
 
+            Escribir_Y_Salir(l_f3, "Descripcion", "cliente tres");
+            Assert.Equal(102, l_f3.Selsaro_F3_Id);
+            Assert.Equal("C003", l_f3.Selsaro_F3_Codigo);
+
             Escribir_Y_Salir(l_f3, "Codigo", "NOEXISTE");
             Assert.Equal(-1, l_f3.Selsaro_F3_Id);
             Assert.Equal("", l_f3.Selsaro_F3_Descripcion);
             Assert.Equal(Colores.G_COLOR_FONDO_ERROR, l_f3.Selsaro_F3_PRINCIPAL_TextBox_Descripcion.Selsaro_TextBox_Fondo);
-            Assert.Equal(2, l_int_Terminos);
+            Assert.Equal(3, l_int_Terminos);
         });
     
         [Fact]
@@ -56,6 +60,11 @@ namespace WelneVan.Tests
         {
             P_Base l_frm;
             Selsaro_F3 l_f3 = Nuevo("VTA_CLIENTE", out l_frm);
+            Selsaro_F3 l_f3_Enlazado = new Selsaro_F3();
+            l_frm.Controls.Add(l_f3_Enlazado);
+            l_f3_Enlazado.Selsaro_F3_PantallaContenedora = l_frm;
+            l_f3_Enlazado.Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos = "VTA_CLIENTE";
+            l_f3.Selsaro_F3_Objeto_CopiarInformacion = l_f3_Enlazado;
             l_f3.Selsaro_F3_PRINCIPAL_TextBox_Descripcion.Text = "tres";
             Ayuda.Llamar(l_f3, "F3_Pulsado", l_f3.Selsaro_F3_PRINCIPAL_TextBox_Descripcion);
             dynamic l_frm_Listado = Pantalla.Abierto("FRM_Listado");
@@ -65,6 +74,8 @@ namespace WelneVan.Tests
             Assert.Equal(102, l_f3.Selsaro_F3_Id);
             Assert.Equal("C003", l_f3.Selsaro_F3_Codigo);
             Assert.Equal("Cliente Tres", l_f3.Selsaro_F3_Descripcion);
+            Assert.Equal(102, l_f3_Enlazado.Selsaro_F3_Id);
+            Assert.Equal("C003", l_f3_Enlazado.Selsaro_F3_Codigo);
         });
 
         [Fact]
@@ -193,6 +204,16 @@ namespace WelneVan.Tests
             Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_LostFocus", l_txt, EventArgs.Empty);
             Ayuda.Esperar(() => l_f3.Selsaro_F3_Auxiliar_Id == 101);
             Assert.Equal("Cliente Dos", l_f3.Selsaro_F3_Auxiliar_Descripcion);
+
+            Ayuda.Llamar(l_f3, "ex_btn_Add_Click", l_f3, EventArgs.Empty);
+            dynamic l_frm_Ficha = Pantalla.Abierto("FRM_Mantenimiento");
+            Assert.Equal(-1, l_frm_Ficha.g_reg_Registro.Id);
+            l_frm_Ficha.g_txt_Codigo.Text = "C010";
+            l_frm_Ficha.Grabar();
+            Ayuda.Esperar(() => l_f3.Selsaro_F3_Auxiliar_Codigo == "C010");
+            Assert.Equal("C010", l_f3.Selsaro_F3_Auxiliar_Codigo);
+            l_f3.Selsaro_F3_Auxiliar_ActualizarRegistro(-1, Enumerados.G_ENUM_TIPOACCION.Nuevo);
+            Assert.Equal("", l_f3.Selsaro_F3_Auxiliar_Codigo);
         });
     }
 }
