@@ -21,7 +21,12 @@ namespace WelneVan.Tests
 
         internal static void Escribir_Y_Salir(Selsaro_F3 _f3, string _str_Caja, string _str_Texto)
         {
-            Selsaro_TextBox l_txt = _str_Caja == "Codigo" ? _f3.Selsaro_F3_PRINCIPAL_TextBox_Codigo : _f3.Selsaro_F3_PRINCIPAL_TextBox_Descripcion;
+            Escribir_Y_Salir(_f3, _str_Caja == "Codigo" ? _f3.Selsaro_F3_PRINCIPAL_TextBox_Codigo : _f3.Selsaro_F3_PRINCIPAL_TextBox_Descripcion, _str_Caja, _str_Texto);
+        }
+
+        /// <summary>Entrar en la caja, teclear el texto y salir, como el usuario, en cualquiera de los campos F3.</summary>
+        private static void Escribir_Y_Salir(Control _f3, Selsaro_TextBox l_txt, string _str_Caja, string _str_Texto)
+        {
             Ayuda.Llamar(_f3, "ex_txt_" + _str_Caja + "_Selsaro_TextBox_Evento_GotFocus", l_txt, EventArgs.Empty);
             Ayuda.Llamar(_f3, "ex_txt_" + _str_Caja + "_Selsaro_TextBox_Evento_KeyDown", l_txt, new KeyEventArgs(Keys.A));
             l_txt.Text = _str_Texto;
@@ -145,10 +150,7 @@ namespace WelneVan.Tests
             l_frm.Show();
             Assert.Equal("País", l_f3.Selsaro_F3_SoloSeleccion_Titulo);
             Selsaro_TextBox l_txt = Ayuda.Campo<Selsaro_TextBox>(l_f3, "ex_txt_Codigo");
-            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_GotFocus", l_txt, EventArgs.Empty);
-            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_KeyDown", l_txt, new KeyEventArgs(Keys.A));
-            l_txt.Text = "FR";
-            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_LostFocus", l_txt, EventArgs.Empty);
+            Escribir_Y_Salir(l_f3, l_txt, "Codigo", "FR");
             Ayuda.Esperar(() => l_f3.Selsaro_F3_SoloSeleccion_Id == 3);
             Assert.Equal("Francia", l_f3.Selsaro_F3_SoloSeleccion_Descripcion);
 
@@ -170,10 +172,7 @@ namespace WelneVan.Tests
             l_frm.Show();
             Assert.Equal("Tipo de vía", l_f3.Selsaro_F3_SoloSeleccion_Simple_Titulo);
             Selsaro_TextBox l_txt = l_f3.Selsaro_F3_SoloSeleccion_Simple_PRINCIPAL_TextBox_Codigo;
-            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_GotFocus", l_txt, EventArgs.Empty);
-            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_KeyDown", l_txt, new KeyEventArgs(Keys.A));
-            l_txt.Text = "AV";
-            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_LostFocus", l_txt, EventArgs.Empty);
+            Escribir_Y_Salir(l_f3, l_txt, "Codigo", "AV");
             Ayuda.Esperar(() => l_f3.Selsaro_F3_SoloSeleccion_Simple_Id == 41);
             Assert.Equal(41, l_f3.Selsaro_F3_SoloSeleccion_Simple_Id);
 
@@ -198,10 +197,7 @@ namespace WelneVan.Tests
             Assert.False(Ayuda.Campo<Selsaro_Button>(l_f3, "ex_btn_Add").Visible);
             Assert.True(Ayuda.Campo<Selsaro_Button>(l_f3, "ex_btn_Ver").Visible);
             Selsaro_TextBox l_txt = l_f3.Selsaro_F3_PRINCIPAL_TextBox_Codigo;
-            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_GotFocus", l_txt, EventArgs.Empty);
-            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_KeyDown", l_txt, new KeyEventArgs(Keys.A));
-            l_txt.Text = "C002";
-            Ayuda.Llamar(l_f3, "ex_txt_Codigo_Selsaro_TextBox_Evento_LostFocus", l_txt, EventArgs.Empty);
+            Escribir_Y_Salir(l_f3, l_txt, "Codigo", "C002");
             Ayuda.Esperar(() => l_f3.Selsaro_F3_Auxiliar_Id == 101);
             Assert.Equal("Cliente Dos", l_f3.Selsaro_F3_Auxiliar_Descripcion);
 
