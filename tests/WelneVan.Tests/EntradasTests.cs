@@ -49,6 +49,13 @@ namespace WelneVan.Tests
             Ayuda.Llamar(l_obj, "txt_LostFocus", l_obj, EventArgs.Empty);
             Assert.Equal("43000007", l_txt.Text);
 
+            Selsaro_RichTextBox l_rtb = new Selsaro_RichTextBox();
+            l_rtb.Selsaro_RichTextBox_AutoCompletar_Mayor(new INTERNO_ValoresGenerales_Modelo { Control_Contabilidad = new INTERNO_Control_Contabilidad_Modelo { numeroDigitosContabilidad = 8 } });
+            RichTextBox l_rtb_Interna = Ayuda.Campo<RichTextBox>(l_rtb, "g_obj_RichTextBox_Principal");
+            l_rtb_Interna.Text = "57.1";
+            Ayuda.Llamar(l_rtb_Interna, "rtxt_LostFocus", l_rtb_Interna, EventArgs.Empty);
+            Assert.Equal("57000001", l_rtb.Text.TrimEnd());
+
             Selsaro_TextBox l_txt_Decimal = new Selsaro_TextBox { Selsaro_TextBox_Tipos = Enumerados.G_ENUM_TEXTBOX_TIPODATO.Decimales, Selsaro_TextBox_Tipo_Decimal_Decimales = 2 };
             object l_obj_Decimal = Ayuda.Interna(l_txt_Decimal);
             ((TextBox)l_obj_Decimal).Text = "5";

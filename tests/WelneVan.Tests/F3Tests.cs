@@ -109,6 +109,15 @@ namespace WelneVan.Tests
             Ayuda.Esperar(() => l_f3.Selsaro_F3_Codigo == "C009");
             Assert.Equal("Cliente Nuevo", l_f3.Selsaro_F3_Descripcion);
             Assert.True(l_f3.Selsaro_F3_Id > 102);
+
+            Selsaro_F3 l_f3_Cuenta = new Selsaro_F3();
+            l_frm.Controls.Add(l_f3_Cuenta);
+            l_f3_Cuenta.Selsaro_F3_PantallaContenedora = l_frm;
+            l_f3_Cuenta.Selsaro_F3_PRINCIPAL_Opcion_BuscarDatos = "CTA_MAYOR";
+            l_frm_Ficha.Close();
+            Ayuda.Llamar(l_f3_Cuenta, "ex_btn_Add_Click", l_f3_Cuenta, EventArgs.Empty);
+            Assert.Equal(2, l_fnc_Mensajes());
+            Assert.Null(Pantalla.Abierto("FRM_Mantenimiento"));
         });
 
         [Fact]
