@@ -11,22 +11,4 @@ namespace Selsaro_Aplicacion.General
             public const int Listar = (int)Selsaro_General.Datos_Generales.TIPOS_PERMISOS._P;
         }
     }
-
-    public enum Permisos : short
-    {
-        Ver = Selsaro_General.Datos_Generales.TIPOS_PERMISOS.VER,
-        Add = Selsaro_General.Datos_Generales.TIPOS_PERMISOS.ALTA
-    }
-
-    public static class GlobalEnums
-    {
-        public static class SyranorEnums
-        {
-            public enum ACCIONES
-            {
-                VER = Selsaro_General.Datos_Generales.TIPOS_PERMISOS.VER,
-                ALTA = Selsaro_General.Datos_Generales.TIPOS_PERMISOS.ALTA
-            }
-        }
-    }
 }

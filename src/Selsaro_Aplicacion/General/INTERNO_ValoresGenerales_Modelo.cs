@@ -10,9 +10,4 @@ namespace Selsaro_Aplicacion.General
         public GEN_EjerciciosActivos_Empresa EjercicioActivo { get; set; }
         public INTERNO_Control_Contabilidad_Modelo Control_Contabilidad { get; set; }
     }
-
-    public class INTERNO_Control_Contabilidad_Modelo
-    {
-        public int numeroDigitosContabilidad { get; set; }
-    }
 }
