@@ -26,13 +26,19 @@ namespace Selsaro_General
 
         public static string G_STR_FICHERO_DATOSGENERALES = "Datos_Generales.txt";
 
+        private static List<string[]> g_lst_Lineas;
+
+        /// <summary>Las líneas de un tipo del fichero, que se lee una sola vez.</summary>
         private static List<string[]> Leer(string _str_Tipo)
         {
-            return File.ReadAllLines(Path.Combine(Variables.G_STR_LIBRERIA_RUTAINICIAL, G_STR_FICHERO_DATOSGENERALES))
-                .Where(l => !l.StartsWith("#") && l.Trim().Length > 0)
-                .Select(l => l.Split('\t'))
-                .Where(c => c[0] == _str_Tipo)
-                .ToList();
+            if (g_lst_Lineas == null)
+            {
+                g_lst_Lineas = File.ReadAllLines(Path.Combine(Variables.G_STR_LIBRERIA_RUTAINICIAL, G_STR_FICHERO_DATOSGENERALES))
+                    .Where(l => !l.StartsWith("#") && l.Trim().Length > 0)
+                    .Select(l => l.Split('\t'))
+                    .ToList();
+            }
+            return g_lst_Lineas.Where(c => c[0] == _str_Tipo).ToList();
         }
 
         /// <summary>Detalle de la opción, o null si la opción no existe.</summary>
