@@ -33,6 +33,13 @@ namespace WelneVan.Tests
             Ayuda.Llamar(_f3, "ex_txt_" + _str_Caja + "_Selsaro_TextBox_Evento_LostFocus", l_txt, EventArgs.Empty);
         }
 
+        /// <summary>F3 en la caja abre el listado de la opción; se elige su primer registro.</summary>
+        private static void Elegir_En_La_Lista(Control _f3, Selsaro_TextBox _txt)
+        {
+            Ayuda.Llamar(_f3, "F3_Pulsado", _txt);
+            Pantalla.Abierto("FRM_Listado").Seleccionar(0);
+        }
+
         [Fact]
         public void F3_CodigoConocido_RellenaElRegistroYDesconocido_LoVacia() => Ayuda.UI(() =>
         {
@@ -164,9 +171,7 @@ namespace WelneVan.Tests
             Assert.Equal("Francia", l_f3.Selsaro_F3_SoloSeleccion_Descripcion);
 
             l_txt.Text = "P";
-            Ayuda.Llamar(l_f3, "F3_Pulsado", l_txt);
-            dynamic l_frm_Listado = Pantalla.Abierto("FRM_Listado");
-            l_frm_Listado.Seleccionar(0);
+            Elegir_En_La_Lista(l_f3, l_txt);
             Ayuda.Esperar(() => l_f3.Selsaro_F3_SoloSeleccion_Id == 2);
             Assert.Equal("Portugal", l_f3.Selsaro_F3_SoloSeleccion_Descripcion);
         });
@@ -186,9 +191,7 @@ namespace WelneVan.Tests
             Assert.Equal(41, l_f3.Selsaro_F3_SoloSeleccion_Simple_Id);
 
             l_txt.Text = "CL";
-            Ayuda.Llamar(l_f3, "F3_Pulsado", l_txt);
-            dynamic l_frm_Listado = Pantalla.Abierto("FRM_Listado");
-            l_frm_Listado.Seleccionar(0);
+            Elegir_En_La_Lista(l_f3, l_txt);
             Ayuda.Esperar(() => l_f3.Selsaro_F3_SoloSeleccion_Simple_Id == 40);
             Assert.Equal("CL", l_f3.Selsaro_F3_SoloSeleccion_Simple_Codigo);
         });
