@@ -84,14 +84,11 @@ namespace WelneVan
 
         private void Selsaro_Button_BackgroundImageChanged(object sender, EventArgs e)
         {
-            // Once set, the flag never resets, so a different image assigned later is lost after a
-            // disable/enable cycle.
-            if(g_bol_PrimeraCarga)
+            // The first image, and any image assigned while the button is enabled, is kept; the
+            // grey one set on disable is not, so re-enabling restores the last image assigned.
+            if(g_bol_PrimeraCarga || this.Enabled)
                 if (this.BackgroundImage != null)
                 {
-                    // Only the first non-null image is copied; later assignments, including the
-                    // grey one set on disable, never replace it, so re-enabling restores that
-                    // first image.
                     g_bmp_Original = new Bitmap(this.BackgroundImage);
                     g_bol_PrimeraCarga = false;
                 }
@@ -113,8 +110,7 @@ namespace WelneVan
                 }
                 else
                 {
-                    // Restores the bitmap captured on first load, whatever image was shown before
-                    // disabling.
+                    // Restores the last bitmap captured while enabled.
                     this.BackgroundImage = g_bmp_Original;
                     this.Update();
                 }        

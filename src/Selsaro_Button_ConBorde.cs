@@ -76,13 +76,11 @@ namespace WelneVan
 
         private void Selsaro_Button_BackgroundImageChanged(object sender, EventArgs e)
         {
-            // The flag never resets, so an image changed after first load is lost on the next
-            // disable/enable cycle.
-            if(g_bol_PrimeraCarga)
+            // The first image, and any image assigned while the button is enabled, is kept; the
+            // grey one set on disable is not.
+            if(g_bol_PrimeraCarga || this.Enabled)
                 if (this.BackgroundImage != null)
                 {
-                    // Only the first non-null image is copied; later images, including the grey
-                    // one set on disable, never replace it.
                     g_bmp_Original = new Bitmap(this.BackgroundImage);
                     g_bol_PrimeraCarga = false;
                 }
@@ -102,7 +100,7 @@ namespace WelneVan
                 }
                 else
                 {
-                    // Puts back the first captured image, not whatever was shown before disabling.
+                    // Puts back the last image captured while enabled.
                     this.BackgroundImage = g_bmp_Original;
                     this.Update();
                 }        

@@ -25,7 +25,7 @@ namespace WelneVan
        //Variables como global
        private bool g_bol_PrimeraCarga = true;
        /// <summary>
-       /// Copy of the first non-null background image, kept so a disabled button can be greyed and
+       /// Copy of the last non-null background image assigned while enabled, kept so a disabled button can be greyed and
        /// later restored in colour.
        /// </summary>
        private System.Drawing.Bitmap g_bmp_Original;
@@ -67,9 +67,9 @@ namespace WelneVan
       /// <param name="e"></param>
       private void Selsaro_Button_Vertical_BackgroundImageChanged(object sender, EventArgs e)
       {
-         // Only the first non-null image is cached; later images, including the grey one set on
-         // disable, never replace it, so re-enabling always restores the first image.
-         if ((g_bol_PrimeraCarga) && (BackgroundImage != null)) { g_bmp_Original = new Bitmap(BackgroundImage); g_bol_PrimeraCarga = false; }
+         // The first image, and any image assigned while enabled, is cached; the grey one set on
+         // disable is not, so re-enabling restores the last image assigned.
+         if ((g_bol_PrimeraCarga || Enabled) && (BackgroundImage != null)) { g_bmp_Original = new Bitmap(BackgroundImage); g_bol_PrimeraCarga = false; }
       }
 
       /// <summary>
@@ -86,7 +86,7 @@ namespace WelneVan
             if (!Enabled)
             {
                // A new grey bitmap is built on every disable; assigning it raises
-               // BackgroundImageChanged, which ignores it once the original is cached.
+               // BackgroundImageChanged, which ignores it while disabled.
                Bitmap bmpDeshabilitado = Funciones.Bitmap_EscalaGrises(g_bmp_Original);
                BackgroundImage = bmpDeshabilitado;
                Update();

@@ -234,6 +234,8 @@ namespace WelneVan
                 g_dtt_Fecha_Actual = g_dtt_Fecha_Desde_Seleccionada;
             }//End If
             //---------------------------------------------
+            Redibujar();
+            //---------------------------------------------
             if (g_str_Tipo == "2" || g_str_Tipo == "3")
             {
                 // All six week labels are cleared first, so at most one row is highlighted.
@@ -250,9 +252,8 @@ namespace WelneVan
                     _Control = (Selsaro_Label_SinColor)this.Controls.Find("ex_lbl_Dia_" + _int_i, true).FirstOrDefault();
                     if (_Control != null && _Control.Visible == true)
                     {
-                        // This scan reads tags from the grid as drawn before this call, because
-                        // Redibujar runs only at the end of Fechas. The highlighted row is the row
-                        // of the cell whose tag equals the new shown date.
+                        // The grid is redrawn for the new month before this scan. The highlighted
+                        // row is the row of the cell whose tag equals the new shown date.
                         if (DateTime.ParseExact(_Control.Tag.ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture) == g_dtt_Fecha_Actual)
                         {
                             // Row = (i − 1) / 7 + 1. For example, cell 15 is row 3.
@@ -296,8 +297,6 @@ namespace WelneVan
                 ex_lbl_Semana_5.BackColor = g_clr_Color_Fondo_Normal;
                 ex_lbl_Semana_6.BackColor = g_clr_Color_Fondo_Normal;
             }//End If
-            //---------------------------------------------
-            Redibujar();
             //============================================================================================================================
         }//subroutine
          //------------------------------------------------------------------------------------------------

@@ -440,10 +440,9 @@ namespace WelneVan
 
         /// <summary>
         /// Builds a detached model that another panel can pass to Copiar. Country, province,
-        /// municipality and town navigations are always created and filled with placeholders of -1
-        /// and empty strings when unset. This way the receiving CargarDatos can read GEN_Paises and
-        /// GEN_Provincias without a null check failing. GEN_TiposVias is not created, so the
-        /// receiver's CargarDatos skips the street type display even though idTipoVia is set.
+        /// municipality, town and street type navigations are always created and filled with
+        /// placeholders of -1 and empty strings when unset. This way the receiving CargarDatos can
+        /// read GEN_Paises and GEN_Provincias without a null check failing.
         /// </summary>
         public GEN_Direcciones Obtener_Modelo_A_Copiar()
         {
@@ -458,6 +457,7 @@ namespace WelneVan
             _mdl_GEN_Direcciones_Copiar.GEN_Provincias = new GEN_Provincias();
             _mdl_GEN_Direcciones_Copiar.GEN_Municipios = new GEN_Municipios();
             _mdl_GEN_Direcciones_Copiar.GEN_Poblaciones = new GEN_Poblaciones();
+            _mdl_GEN_Direcciones_Copiar.GEN_TiposVias = new GEN_TiposVias();
 
             // Left empty because the save overload sets the address type from its own argument.
             _mdl_GEN_Direcciones_Copiar.tipoDireccion = "";
@@ -465,10 +465,18 @@ namespace WelneVan
             if (ex_usc_F3_TipoVia.Selsaro_F3_Id > -1)
             {
                 _mdl_GEN_Direcciones_Copiar.idTipoVia = ex_usc_F3_TipoVia.Selsaro_F3_Id;
+                _mdl_GEN_Direcciones_Copiar.GEN_TiposVias.id = ex_usc_F3_TipoVia.Selsaro_F3_Id;
+                _mdl_GEN_Direcciones_Copiar.GEN_TiposVias.codigoINE = ex_usc_F3_TipoVia.Selsaro_F3_Codigo;
+                _mdl_GEN_Direcciones_Copiar.GEN_TiposVias.descripcion = ex_usc_F3_TipoVia.Selsaro_F3_Descripcion;
+                _mdl_GEN_Direcciones_Copiar.GEN_TiposVias.fechaBorrado = ex_usc_F3_TipoVia.Selsaro_F3_FechaBorrado;
             }
             else
             {
                 _mdl_GEN_Direcciones_Copiar.idTipoVia = null;
+                _mdl_GEN_Direcciones_Copiar.GEN_TiposVias.id = -1;
+                _mdl_GEN_Direcciones_Copiar.GEN_TiposVias.codigoINE = string.Empty;
+                _mdl_GEN_Direcciones_Copiar.GEN_TiposVias.descripcion = string.Empty;
+                _mdl_GEN_Direcciones_Copiar.GEN_TiposVias.fechaBorrado = null;
             }
 
             _mdl_GEN_Direcciones_Copiar.nombreVia = ex_txt_NombreVia.Text;

@@ -27,6 +27,7 @@ namespace WelneVan {
                     // -1 marks the control as having no record selected.
                     g_lng_id = -1;
                     ex_txt_Codigo.Text = "";
+                    ex_lbl_DatoAuxiliar.Text = "";
 
                     this.ex_txt_Codigo.Selsaro_TextBox_Foco();
                 } else if (_enum_TipoAccion.Equals(Enumerados.G_ENUM_TIPOACCION.Terminar)) {

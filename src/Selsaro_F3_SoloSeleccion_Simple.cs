@@ -177,10 +177,9 @@ namespace WelneVan
                 ex_txt_Codigo.Size = new Size((ex_btn_F3_Codigo.Location.X - ex_txt_Codigo.Location.X) - 3, ex_txt_Codigo.Size.Height);
                 ex_btn_F3_Codigo.Location = new Point(ex_txt_Codigo.Size.Width + ex_txt_Codigo.Location.X + 6, ex_btn_F3_Codigo.Location.Y);
                 ex_lbl_DatoAuxiliar.Location = new Point(ex_btn_F3_Codigo.Size.Width + ex_btn_F3_Codigo.Location.X + 6, ex_lbl_DatoAuxiliar.Location.Y);
-                // Width is taken from the label's current width as well as its position. For
-                // example, with a control 600 wide, the label at X 400 and 150 wide, the new width
-                // is 600 - 400 - 150 - 3 = 47.
-                ex_lbl_DatoAuxiliar.Size = new Size(Width - ex_lbl_DatoAuxiliar.Location.X - ex_lbl_DatoAuxiliar.Size.Width - 3, ex_lbl_DatoAuxiliar.Size.Height);
+                // The label reaches the control's right edge less 3 px. For example, with a
+                // control 600 wide and the label at X 400, the new width is 600 - 400 - 3 = 197.
+                ex_lbl_DatoAuxiliar.Size = new Size(Width - ex_lbl_DatoAuxiliar.Location.X - 3, ex_lbl_DatoAuxiliar.Size.Height);
             }
         }
 
@@ -206,7 +205,7 @@ namespace WelneVan
                     ex_txt_Codigo.Size = new Size(130, ex_txt_Codigo.Size.Height);
                     ex_btn_F3_Codigo.Location = new Point(ex_txt_Codigo.Size.Width + ex_txt_Codigo.Location.X + 6, ex_btn_F3_Codigo.Location.Y);
                     ex_lbl_DatoAuxiliar.Location = new Point(ex_btn_F3_Codigo.Size.Width + ex_btn_F3_Codigo.Location.X + 6, ex_lbl_DatoAuxiliar.Location.Y);
-                    ex_lbl_DatoAuxiliar.Size = new Size(Width - ex_lbl_DatoAuxiliar.Location.X - ex_lbl_DatoAuxiliar.Size.Width - 3, ex_lbl_DatoAuxiliar.Size.Height);
+                    ex_lbl_DatoAuxiliar.Size = new Size(Width - ex_lbl_DatoAuxiliar.Location.X - 3, ex_lbl_DatoAuxiliar.Size.Height);
                     ex_lbl_DatoAuxiliar.Visible = true;
                 }
                 else

@@ -122,6 +122,7 @@ namespace WelneVan
             C_Button.Selsaro_Button_MenuSuperior_EmpresaCodigo = _mdl_INTERNO_MenuSuperior_Modelo.Empresa_Codigo;
             C_Button.Selsaro_Button_MenuSuperior_NombrePantalla = _mdl_INTERNO_MenuSuperior_Modelo.Nombre_Pantalla;
             C_Button.Selsaro_Button_MenuSuperior_Indentificador = _mdl_INTERNO_MenuSuperior_Modelo.Identificador;
+            C_Button.Selsaro_Button_MenuSuperior_CodigoAModificar = _mdl_INTERNO_MenuSuperior_Modelo.CodigoRegistro;
             C_Button.Selsaro_Button_MenuSuperior_TipoAccion = _mdl_INTERNO_MenuSuperior_Modelo.TipoAccion;
 
             C_Button.Selsaro_Button_MenuSuperior_Evento_Click += Evento_Click;
@@ -154,10 +155,11 @@ namespace WelneVan
 
         public void Delete(string _str_Identificador)
         {
-            // If the identifier is not found, FirstOrDefault returns a default pair with Key 0.
-            // Key 0 is never used, because keys start at 1. In that case Find returns nothing, but
-            // the margin is still subtracted and the count label still drops by one.
+            // If the identifier is not found, FirstOrDefault returns a default pair with no
+            // value, and nothing changes.
             KeyValuePair<int, INTERNO_MenuSuperior_Modelo> obj_PantallasAbierta = g_dct_PantallasAbiertas.Where(m => m.Value.Identificador.Equals(_str_Identificador)).FirstOrDefault();
+            if (obj_PantallasAbierta.Value == null)
+                return;
 
             Selsaro_Button_MenuSuperior  usc_BotonPantallaAbierta = (Selsaro_Button_MenuSuperior)pnl_Pantallas.Controls.Find("usc_BotonPantallaAbierta" + obj_PantallasAbierta.Key, false).FirstOrDefault();
             if (usc_BotonPantallaAbierta != null)
@@ -166,8 +168,8 @@ namespace WelneVan
                 pnl_Pantallas.Controls.Remove(usc_BotonPantallaAbierta);
                 pnl_Pantallas.Size = new Size(pnl_Pantallas.Size.Width - usc_BotonPantallaAbierta.Width, pnl_Pantallas.Size.Height);
             }
-            // The margin is taken off outside the null check, so it is always subtracted, even
-            // when no button was found.
+            // The margin is taken off outside the null check, so it is subtracted for every
+            // open screen removed.
             pnl_Pantallas.Size = new Size(pnl_Pantallas.Size.Width - g_int_MargenEntreBotones, pnl_Pantallas.Size.Height);
 
             g_dct_PantallasAbiertas.Remove(obj_PantallasAbierta.Key);

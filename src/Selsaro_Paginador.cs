@@ -144,9 +144,9 @@ namespace WelneVan
                 if (g_int_PaginaActual >= (PaginasTotales - 1))
                 {
                     // Primera página
-                    ex_btn_Primera.Enabled = true;
+                    ex_btn_Primera.Enabled = g_int_PaginaActual > 0;
                     // Página anterior
-                    ex_btn_Anterior.Enabled = true;
+                    ex_btn_Anterior.Enabled = g_int_PaginaActual > 0;
                     // Página siguiente
                     ex_btn_Siguiente.Enabled = false;
                     // Última página

@@ -491,6 +491,8 @@ namespace WelneVan
         {
             // Full justification goes through the SelectionAlignment property of this control,
             // which sends EM_SETPARAFORMAT, instead of through the editor's alignment property.
+            // The rich edit control shows it only with advanced typography switched on.
+            SendMessage(new HandleRef(this, ex_rtb_Texto.Controls.OfType<RichTextBox>().First().Handle), EM_SETTYPOGRAPHYOPTIONS, TO_ADVANCEDTYPOGRAPHY, TO_ADVANCEDTYPOGRAPHY);
             this.SelectionAlignment = TextAlign.Justify;
         }
 
@@ -814,7 +816,7 @@ namespace WelneVan
         }
 
         /// <summary>
-        /// Keeps the combos in line with the selection. A null SelectionFont means the selection
+        /// Keeps the selection in line with the combos. A null SelectionFont means the selection
         /// mixes fonts, and the name combo is then cleared.
         /// </summary>
         private void ex_rtb_Texto_Selsaro_RichTextBox_Evento_TextChanged(object sender, EventArgs e)
@@ -825,13 +827,6 @@ namespace WelneVan
             }
             else
             {
-                var _INTERNO_ComboBox_Modelo1 = (INTERNO_ComboBox_Modelo)ex_cbo_Fuentes_Nombre.SelectedItem;
-                // This writes the selection's name and size into the item already selected in each
-                // combo, instead of selecting a different item.
-                _INTERNO_ComboBox_Modelo1.Identificador = ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont.Name;
-                var _INTERNO_ComboBox_Modelo2 = (INTERNO_ComboBox_Modelo)ex_cbo_Fuentes_Dimension.SelectedItem;
-                _INTERNO_ComboBox_Modelo2.Identificador = ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont.Size.ToString();
-
                 // The font is re-applied only at offset 0, so the half size used for subscript or
                 // superscript is not reset.
                 if (ex_rtb_Texto.Selsaro_RichTexBox_CharOffset == 0)

@@ -576,6 +576,7 @@ namespace WelneVan.ControlesAuxiliares
                 g_lst_DatosMapa_Modelo = _lst_DatosMapa_Modelo;
                 //LIMPIA LOS PUNTOS
                 g_CapaSituacionPuntos.Markers.Clear();
+                g_bol_puntoPuesto = false;
 
                 /*
                  * SI HAY UN SOLO PUNTO
@@ -939,7 +940,7 @@ namespace WelneVan.ControlesAuxiliares
                         // is empty so the host has something to save.
                         if (g_lst_DatosMapa_Modelo.Count == 0)
                         {
-                            g_lst_DatosMapa_Modelo.Add(new INTERNO_DatosMapa_Modelo());
+                            g_lst_DatosMapa_Modelo.Add(new INTERNO_DatosMapa_Modelo { TipoProveedor = g_int_gps_TipoproveedorSeleccionado });
                         }
                         g_lst_DatosMapa_Modelo[0].Identificador = g_lng_UltimoNumeroIdentificativo_Punto;
 
@@ -1116,6 +1117,7 @@ namespace WelneVan.ControlesAuxiliares
             try
             {
                 g_CapaSituacionPuntos.Markers.Clear();
+                g_bol_puntoPuesto = false;
                 g_lst_DatosMapa_Modelo.Clear();
             }
             catch (Exception _exc_ERror)

@@ -27,6 +27,10 @@ namespace WelneVan.Tests
             Ayuda.Llamar(l_pag, "btn_Siguiente_Click", l_pag, EventArgs.Empty);
             Assert.Same(l_pag, l_obj_Emisor);
             Assert.True(Ayuda.Tecla(l_pag, "txt_PaginaActual_KeyPress", 'x').Handled);
+            l_pag.PaginasTotales = 1;
+            l_pag.PaginaActual = 0;
+            Assert.False(Ayuda.Campo<Button>(l_pag, "ex_btn_Anterior").Enabled);
+            Assert.False(Ayuda.Campo<Button>(l_pag, "ex_btn_Primera").Enabled);
         });
 
         [Fact]
@@ -47,6 +51,17 @@ namespace WelneVan.Tests
             l_btn.Selsaro_Button_ReadOnly = false;
             l_btn.PerformClick();
             Assert.Equal(1, l_int_Clicks);
+
+            // Una imagen cambiada después (el botón de orden) vuelve tras deshabilitar y habilitar.
+            foreach (Control l_ctl in new Control[] { l_btn, new Selsaro_Button_ConBorde { BackgroundImage = l_bmp }, new Selsaro_Button_Vertical { BackgroundImage = l_bmp } })
+            {
+                Bitmap l_bmp_Nueva = new Bitmap(4, 4);
+                l_bmp_Nueva.SetPixel(0, 0, Color.Blue);
+                l_ctl.BackgroundImage = l_bmp_Nueva;
+                l_ctl.Enabled = false;
+                l_ctl.Enabled = true;
+                Assert.Equal(Color.Blue.ToArgb(), ((Bitmap)l_ctl.BackgroundImage).GetPixel(0, 0).ToArgb());
+            }
         });
 
         [Fact]

@@ -88,6 +88,13 @@ namespace WelneVan.Tests
             Assert.Equal(40, l_mdl.idTipoVia);
             Assert.Equal("12", l_mdl.numeroCasa);
 
+            Selsaro_DireccionFiscal l_usc_Copia = new Selsaro_DireccionFiscal();
+            l_frm.Controls.Add(l_usc_Copia);
+            l_usc_Copia.ActualizarRegistros(l_frm);
+            l_usc_Copia.Copiar(l_usc.Obtener_Modelo_A_Copiar());
+            Assert.Equal("Calle", F3(l_usc_Copia, "TipoVia").Selsaro_F3_Descripcion);
+            Assert.Equal(40, l_usc_Copia.Obtener_Modelo_Para_Grabacion("2", null, 8, null, null, null).idTipoVia);
+
             l_usc.VaciarDatos();
             F3Tests.Escribir_Y_Salir(F3(l_usc, "Pais"), "Codigo", "ES");
             INTERNO_ValorDevuelto_Modelo l_mdl_Validacion = l_usc.ValidarDatos();

@@ -23,12 +23,14 @@ namespace WelneVan.Tests
             Assert.NotNull(Ayuda.Campo<ToolStripButton>(l_usc, "btn_Negrita").Image);
             Selsaro_RichTextBox l_rtb = Ayuda.Campo<Selsaro_RichTextBox>(l_usc, "ex_rtb_Texto");
             ComboBox l_cbo_Dimension = Ayuda.Campo<ComboBox>(l_usc, "ex_cbo_Fuentes_Dimension");
-            l_cbo_Dimension.SelectedItem = l_cbo_Dimension.Items.Cast<INTERNO_ComboBox_Modelo>().First(m => m.Identificador == "14");
-            Ayuda.Llamar(l_usc, "ex_cbo_Fuentes_Dimension_SelectionChangeCommitted", l_cbo_Dimension, EventArgs.Empty);
             l_rtb.Selsaro_RichTextBox_SelectedText = "Hola mundo";
             Assert.Equal("Hola mundo", l_usc.Text);
+            // Escribir no cambia los elementos de los combos.
+            Assert.Equal("11", l_cbo_Dimension.SelectedItem.ToString());
             l_rtb.Selsaro_RichTextBox_SelectionStart = 0;
             l_rtb.Selsaro_RichTextBox_SelectionLength = 4;
+            l_cbo_Dimension.SelectedItem = l_cbo_Dimension.Items.Cast<INTERNO_ComboBox_Modelo>().First(m => m.Identificador == "14");
+            Ayuda.Llamar(l_usc, "ex_cbo_Fuentes_Dimension_SelectionChangeCommitted", l_cbo_Dimension, EventArgs.Empty);
             Assert.Equal(14f, l_rtb.Selsaro_RichTextBox_SelectionFont.Size);
 
             Pulsar(l_usc, "btn_Negrita");

@@ -185,10 +185,15 @@ namespace WelneVan.Tests
             l_f3.Selsaro_F3_SoloSeleccion_Simple_PRINCIPAL_Opcion_BuscarDatos = "GEN_TIPOVIA";
             l_frm.Show();
             Assert.Equal("Tipo de vía", l_f3.Selsaro_F3_SoloSeleccion_Simple_Titulo);
+            l_f3.Selsaro_F3_SoloSeleccion_Simple_DATOAUXILIAR_MOSTRAR = true;
             Selsaro_TextBox l_txt = l_f3.Selsaro_F3_SoloSeleccion_Simple_PRINCIPAL_TextBox_Codigo;
             Escribir_Y_Salir(l_f3, l_txt, "Codigo", "AV");
             Ayuda.Esperar(() => l_f3.Selsaro_F3_SoloSeleccion_Simple_Id == 41);
             Assert.Equal(41, l_f3.Selsaro_F3_SoloSeleccion_Simple_Id);
+            Assert.Equal("Avenida", l_f3.Selsaro_F3_SoloSeleccion_Simple_Auxiliar);
+            Assert.Equal(l_f3.Width - 3, Ayuda.Campo<Control>(l_f3, "ex_lbl_DatoAuxiliar").Right);
+            l_f3.Selsaro_F3_SoloSeleccion_Simple_ActualizarRegistro(-1, Enumerados.G_ENUM_TIPOACCION.Limpiar);
+            Assert.Equal("", l_f3.Selsaro_F3_SoloSeleccion_Simple_Auxiliar);
 
             l_txt.Text = "CL";
             Elegir_En_La_Lista(l_f3, l_txt);

@@ -42,6 +42,7 @@ namespace WelneVan.Tests
             Raton(l_gmc, "Click", MouseButtons.Right, new Point(100, 100));
             PointLatLng l_pll = l_gmc.FromLocalToLatLng(100, 100);
             Assert.Equal(l_pll, l_ctu.DatosMapa_Puntos()[0].Posicion_Punto);
+            Assert.Equal(Variables.G_INT_MAPAS_BING_NORMAL, l_ctu.DatosMapa_Puntos()[0].TipoProveedor);
             Ayuda.Llamar(l_ctu, "btn_Add_Punto_Click", l_ctu, EventArgs.Empty);
             Assert.Equal(1, l_fnc_Mensajes());
             Assert.Single(l_gmc.Overlays[0].Markers);
@@ -70,10 +71,13 @@ namespace WelneVan.Tests
         {
             GMapControl l_gmc;
             CTU_Mapa l_ctu = Nuevo(out l_gmc);
+            // El punto que puso el usuario en el registro anterior no sustituye al del nuevo.
+            Raton(l_gmc, "Click", MouseButtons.Right, new Point(100, 100));
             l_ctu.ActualizarMapa(new List<INTERNO_DatosMapa_Modelo>
             {
                 new INTERNO_DatosMapa_Modelo { Posicion_Punto = new PointLatLng(41.387, 2.17), Posicion_Mapa = new PointLatLng(41.4, 2.2), Zoom = 12, TipoProveedor = 2, TextoToolTip = "Sede" }
             });
+            Assert.Equal(new PointLatLng(41.387, 2.17), l_gmc.Overlays[0].Markers[0].Position);
             Assert.Equal(new PointLatLng(41.4, 2.2), l_gmc.Position);
             Assert.Equal(12, l_gmc.Zoom);
             Assert.Same(Variables.G_GMP_MAPAS_BING_SATELITE, l_gmc.MapProvider);

@@ -38,7 +38,7 @@ namespace WelneVan.Tests
             Variables.G_DCT_PANTALLASABIERTAS_CAPTURAS[_str_Identificador] = new Bitmap(20, 20);
             _mnu.Selsaro_MenuSuperior_Total_NumeroProcesosAbiertos = Variables.G_LST_PANTALLASABIERTAS.Count.ToString();
             l_frm.Show();
-            _mnu.Add_Boton_PantallaAbierta(new INTERNO_MenuSuperior_Modelo { Identificador = _str_Identificador, Empresa_Codigo = "E01", Nombre_Pantalla = "Clientes", CodigoRegistro = "", TipoAccion = "Alta", Descripcion_Completa = "Clientes " + _str_Identificador });
+            _mnu.Add_Boton_PantallaAbierta(new INTERNO_MenuSuperior_Modelo { Identificador = _str_Identificador, Empresa_Codigo = "E01", Nombre_Pantalla = "Clientes", CodigoRegistro = _str_Identificador == "C" ? "P-0042" : "", TipoAccion = "Alta", Descripcion_Completa = "Clientes " + _str_Identificador });
             return l_frm;
         }
 
@@ -57,6 +57,12 @@ namespace WelneVan.Tests
             Assert.True(Pestaña(l_mnu, "C").Selsaro_Button_MenuSuperior_Seleccionar);
             Assert.False(l_frm_B.Visible);
             Assert.Equal("3", l_mnu.Selsaro_MenuSuperior_Total_NumeroProcesosAbiertos);
+            Assert.Equal("P-0042", Pestaña(l_mnu, "C").Selsaro_Button_MenuSuperior_CodigoAModificar);
+            Panel l_pnl = Ayuda.Campo<Panel>(l_mnu, "pnl_Pantallas");
+            int l_int_Ancho = l_pnl.Width;
+            l_mnu.Delete("no-abierta");
+            Assert.Equal("3", l_mnu.Selsaro_MenuSuperior_Total_NumeroProcesosAbiertos);
+            Assert.Equal(l_int_Ancho, l_pnl.Width);
 
             Ayuda.Llamar(Pestaña(l_mnu, "A"), "UserControl_Boton_PantallaAbierta_Click", l_mnu, EventArgs.Empty);
             Assert.True(l_frm_A.Visible);
@@ -73,7 +79,6 @@ namespace WelneVan.Tests
             {
                 Abrir(l_mnu, "D" + i);
             }
-            Panel l_pnl = Ayuda.Campo<Panel>(l_mnu, "pnl_Pantallas");
             int l_int_X = l_pnl.Location.X;
             Ayuda.Llamar(l_mnu, "btn_Mover_Derecha_Click", l_mnu, EventArgs.Empty);
             Assert.True(l_pnl.Location.X < l_int_X);

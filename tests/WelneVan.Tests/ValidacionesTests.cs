@@ -105,8 +105,11 @@ namespace WelneVan.Tests
         public void CalendarioMes_NavegaYAvisaDelDiaYDeLaSemana() => Ayuda.UI(() =>
         {
             Selsaro_CalendarioMes l_cal = new Selsaro_CalendarioMes();
+            Pantalla.Nueva(l_cal).Show();
             l_cal.Fechas(new DateTime(2026, 3, 11), new DateTime(2026, 3, 11), "2");
             Assert.Equal("Marzo", Ayuda.Campo<Control>(l_cal, "ex_lbl_Mes").Text);
+            // El 11 de marzo de 2026 está en la tercera fila: su semana se resalta a la primera.
+            Assert.NotEqual(Ayuda.Campo<Control>(l_cal, "ex_lbl_Semana_1").BackColor, Ayuda.Campo<Control>(l_cal, "ex_lbl_Semana_3").BackColor);
             Ayuda.Llamar(l_cal, "ex_btn_Mes_Adelante_Click", l_cal, EventArgs.Empty);
             Assert.Equal("Abril", Ayuda.Campo<Control>(l_cal, "ex_lbl_Mes").Text);
             Ayuda.Llamar(l_cal, "ex_btn_Anyo_Atras_Click", l_cal, EventArgs.Empty);
