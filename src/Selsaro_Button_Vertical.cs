@@ -25,8 +25,8 @@ namespace WelneVan
        //Variables como global
        private bool g_bol_PrimeraCarga = true;
        /// <summary>
-       /// Copy of the last non-null background image assigned while enabled, kept so a disabled button can be greyed and
-       /// later restored in colour.
+       /// Copy of the last non-null background image assigned while enabled, kept so a disabled
+       /// button can be greyed and later restored in colour.
        /// </summary>
        private System.Drawing.Bitmap g_bmp_Original;
        private System.Drawing.StringFormat g_stf_Fmt = new System.Drawing.StringFormat();

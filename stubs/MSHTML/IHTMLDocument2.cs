@@ -10,8 +10,8 @@ namespace MSHTML
     {
         [DispId(1014)] string designMode { get; set; }
         [DispId(1018)] string readyState { get; }
-        [DispId(1046)] bool queryCommandState(string cmdID);
-        [DispId(1049)] object queryCommandValue(string cmdID);
-        [DispId(1070)] IHTMLStyleSheet createStyleSheet(string bstrHref, int lIndex);
+        [DispId(1061)] bool queryCommandState(string cmdID);
+        [DispId(1064)] object queryCommandValue(string cmdID);
+        [DispId(1071)] IHTMLStyleSheet createStyleSheet(string bstrHref, int lIndex);
     }
 }
