@@ -85,7 +85,7 @@ namespace WelneVan.ControlesAuxiliares
         /// <summary>
         /// Lista para almacenar los INTERNO_Filtro_OpcionPadre_Modelo.
         /// </summary>
-        private List<INTERNO_Filtro_OpcionPadre_Modelo> g_lst_INTERNO_Filtro_OpcionPadre_Modelo = null;
+        private List<INTERNO_Filtro_OpcionPadre_Modelo> g_lst_INTERNO_Filtro_OpcionPadre_Modelo = new List<INTERNO_Filtro_OpcionPadre_Modelo>();
 
         /// <summary>
         /// Lista para almacenar los correspondiente con los modelos para rellenar el listado.
@@ -547,7 +547,7 @@ namespace WelneVan.ControlesAuxiliares
                     string str_Valor = (string)((Selsaro_Aplicacion.Modelos_Contabilidad.INTERNO_CTU_Cartera_Compras_Modelo)_mdl_INTERNO_CTU_Cartera_Compras_Modelo).GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTU_Cartera_Compras_Modelo, null);
                     // Numeric strings are stored as long so they sort as numbers, not as text.
                     // Example: 9 sorts before 10.
-                    long? lng_Cuenta = long.Parse(str_Valor);
+                    long? lng_Cuenta = String.IsNullOrEmpty(str_Valor) ? (long?)null : long.Parse(str_Valor);
                     if (lng_Cuenta.HasValue)
                     {
                         ex_dgv_Row.Cells[int_NumeroColumna].Value = lng_Cuenta;
@@ -809,7 +809,7 @@ namespace WelneVan.ControlesAuxiliares
                     Int64 lng_ValorAnterior = -1;
 
                     Int64 lng_ValorNuevo = -1;
-                    if (g_lst_INTERNO_Filtro_OpcionPadre_Modelo != null && g_lst_INTERNO_Filtro_OpcionPadre_Modelo.Count > 0)
+                    if (g_lst_INTERNO_Filtro_OpcionPadre_Modelo != null)
                     {
                         //Habrá que recargar.
                         foreach (INTERNO_ABS_Listado_ColumnasDatos_Modelo mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo in lst_INTERNO_ABS_Listado_ColumnasDatos_Modelo_Recarga)

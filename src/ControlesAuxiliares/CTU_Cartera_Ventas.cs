@@ -50,7 +50,7 @@ namespace WelneVan.ControlesAuxiliares
         int g_int_TotalRegistrosInsertados = 0;
         int g_int_TotalRegistros = 0;
 
-        List<INTERNO_Filtro_OpcionPadre_Modelo> g_lst_INTERNO_Filtro_OpcionPadre_Modelo = null;
+        List<INTERNO_Filtro_OpcionPadre_Modelo> g_lst_INTERNO_Filtro_OpcionPadre_Modelo = new List<INTERNO_Filtro_OpcionPadre_Modelo>();
         /// <summary>
         /// Last set of records loaded from the library. Refreshes that pass _bol_Buscar_BD = false
         /// filter this list again without reloading it.
@@ -666,9 +666,7 @@ namespace WelneVan.ControlesAuxiliares
                     // in the dialog.
                     long lng_ValorCumplir = -1;
                     long lng_ValorNuevo = -1;
-                    // With no stored parent values, this whole check is skipped, and no change
-                    // here can force a reload.
-                    if (g_lst_INTERNO_Filtro_OpcionPadre_Modelo != null && g_lst_INTERNO_Filtro_OpcionPadre_Modelo.Count > 0)
+                    if (g_lst_INTERNO_Filtro_OpcionPadre_Modelo != null)
                     {
                         foreach (INTERNO_ABS_Listado_ColumnasDatos_Modelo mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo in lst_INTERNO_ABS_Listado_ColumnasDatos_Modelo_ComporbarRecuperarBD)
                         {
