@@ -29,7 +29,7 @@ namespace WelneVan.ControlesAuxiliares
         /// </summary>
         private BackgroundWorker g_obj_TareaAsincrona_RellenarGrid;
         public Dictionary<string, object> g_dct_ListadoFiltros = new Dictionary<string, object>();
-        private List<INTERNO_Filtro_OpcionPadre_Modelo> g_lst_INTERNO_Filtro_OpcionPadre_Modelo = null;
+        private List<INTERNO_Filtro_OpcionPadre_Modelo> g_lst_INTERNO_Filtro_OpcionPadre_Modelo = new List<INTERNO_Filtro_OpcionPadre_Modelo>();
 
         private INTERNO_ValoresGenerales_Modelo g_mdl_INTERNO_ValoresGenerales_Modelo = null;
         private List<INTERNO_CTU_Cartera_Personal_Modelo> g_lst_INTERNO_CTU_Cartera_Personal_Modelo = null;
@@ -419,7 +419,7 @@ namespace WelneVan.ControlesAuxiliares
                     var nullable_Str = (string)_mdl_INTERNO_CTU_Cartera_Personal_Modelo.GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTU_Cartera_Personal_Modelo, null);
                     // A codigo_cadena property holds a numeric string. It is shown as a number, so
                     // the column sorts numerically, for example "12" after "9".
-                    var nullable_Lng = new long?(long.Parse(nullable_Str));
+                    var nullable_Lng = !String.IsNullOrEmpty(nullable_Str) ? new long?(long.Parse(nullable_Str)) : null;
                     if (nullable_Lng.HasValue)
                     {
                         obj_DataGridViewRow.Cells[int_i].Value = nullable_Lng;
@@ -643,8 +643,7 @@ namespace WelneVan.ControlesAuxiliares
                     long lng_IdComparar = -1;
                     long lng_IdCombo = -1;
 
-                    // The comparison only runs when stored parent values already exist.
-                    if (g_lst_INTERNO_Filtro_OpcionPadre_Modelo != null && g_lst_INTERNO_Filtro_OpcionPadre_Modelo.Count > 0)
+                    if (g_lst_INTERNO_Filtro_OpcionPadre_Modelo != null)
                     {
                         foreach (INTERNO_ABS_Listado_ColumnasDatos_Modelo mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo in lst_INTERNO_ABS_Listado_ColumnasDatos_Modelo)
                         {
