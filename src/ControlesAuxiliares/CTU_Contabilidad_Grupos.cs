@@ -206,12 +206,14 @@ namespace WelneVan.ControlesAuxiliares
                                                 (Variables.G_STR_LIBRERIA_DATOSCONTABILIDAD_PROCEDIMIENTO_CTAPLANGENERALCONTABLE_OBTENERLISTADOPORGRUPOS_POR_CUENTA,
                                                 BindingFlags.Instance | BindingFlags.NonPublic);
                 object[] parametersArrayOp = new object[] { g_str_Mayor_Codigo };
-                // This runs on the worker thread, but the columns below are added to ex_dgv_Grupos
-                // from this same thread.
+                // This runs on the worker thread, and the columns below are added to ex_dgv_Grupos
+                // on the UI thread.
                 g_lst_INTERNO_Contabilidad_GruposSimple_Modelo = (List<INTERNO_Contabilidad_GruposSimple_Modelo>)_MethodInfo_Contabilidad.Invoke(_object_Contabilidad, parametersArrayOp);
 
                 if (g_lst_INTERNO_Contabilidad_GruposSimple_Modelo != null && g_lst_INTERNO_Contabilidad_GruposSimple_Modelo.Count > 0)
                 {
+                    ex_dgv_Grupos.Invoke((MethodInvoker)delegate
+                    {
                     #region CREACION DE COLUMNAS
                     DataGridViewTextBoxColumn _col_Periodo = new DataGridViewTextBoxColumn();
                     _col_Periodo.DataPropertyName = "dgvc_Periodo";
@@ -281,6 +283,7 @@ namespace WelneVan.ControlesAuxiliares
                     // give 13, which bounds the loop in the Paint handler.
                     g_int_TotalColumnas = (g_lst_INTERNO_Contabilidad_GruposSimple_Modelo.Count * 3) + 1;
                     #endregion
+                    });
 
                     #region RELLENAR FILAS
                     Assembly _Asseblie_ContabilidadCONSULTAS = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" + Variables.G_STR_LIBRERIA_CONTABILIDAD + ".dll");
@@ -311,10 +314,10 @@ namespace WelneVan.ControlesAuxiliares
                         foreach (var mdl_INTERNO_Contabilidad_GruposSimple_Modelo in g_lst_INTERNO_Contabilidad_GruposSimple_Modelo.OrderByDescending(m => m.Grupo_Codigo))
                         {
                             // Only the first matching row counts, so each group shows one opening
-                            // entry. The pattern is the group code followed by ".*" with no
-                            // anchor, so the code can match anywhere inside the row's group code,
-                            // not only at its start.
-                            INTERNO_Contabilidad_Grupos_Modelo _mdl_INTERNO_Contabilidad_Grupos_Modelo_Apertura = g_lst_INTERNO_Contabilidad_Grupos_Modelo_.Where(n => Regex.IsMatch(n.Grupo_Codigo, mdl_INTERNO_Contabilidad_GruposSimple_Modelo.Grupo_Codigo + ".*")
+                            // entry. The pattern is the group code followed by ".*", anchored at
+                            // the start, so the code must match at the start of the row's group
+                            // code.
+                            INTERNO_Contabilidad_Grupos_Modelo _mdl_INTERNO_Contabilidad_Grupos_Modelo_Apertura = g_lst_INTERNO_Contabilidad_Grupos_Modelo_.Where(n => Regex.IsMatch(n.Grupo_Codigo, "^" + mdl_INTERNO_Contabilidad_GruposSimple_Modelo.Grupo_Codigo + ".*")
                                                                                                                        && n.idPredefinidoFichero != -1
                                                                                                                        && n.idPredefinidoFichero.Equals(Variables.G_PREDEFINIDOFICHERO_GENERAL_APERTURA.Id)).FirstOrDefault();
                             // The period label is written once per row, on the first group's pass.
@@ -407,7 +410,7 @@ namespace WelneVan.ControlesAuxiliares
                                         // idPredefinidoFichero. A month row can therefore show the
                                         // same row that was matched as opening, regularization or
                                         // closing, if that row also carries this year and month.
-                                        _mdl_INTERNO_Contabilidad_Grupos_Modelo = g_lst_INTERNO_Contabilidad_Grupos_Modelo_.Where(n => Regex.IsMatch(n.Grupo_Codigo, mdl_INTERNO_Contabilidad_GruposSimple_Modelo.Grupo_Codigo + ".*")
+                                        _mdl_INTERNO_Contabilidad_Grupos_Modelo = g_lst_INTERNO_Contabilidad_Grupos_Modelo_.Where(n => Regex.IsMatch(n.Grupo_Codigo, "^" + mdl_INTERNO_Contabilidad_GruposSimple_Modelo.Grupo_Codigo + ".*")
                                                                                                                                && n.Anyo.Equals(_int_Anyo)
                                                                                                                                && n.Mes.Equals(_int_Mes)).FirstOrDefault();
                                         // The year suffix is cleared after the first month shown.
@@ -499,7 +502,7 @@ namespace WelneVan.ControlesAuxiliares
                         _bln_DatosFila = false;
                         foreach (var mdl_INTERNO_Contabilidad_GruposSimple_Modelo in g_lst_INTERNO_Contabilidad_GruposSimple_Modelo.OrderByDescending(m => m.Grupo_Codigo))
                         {
-                            _mdl_INTERNO_Contabilidad_Grupos_Modelo = g_lst_INTERNO_Contabilidad_Grupos_Modelo_.Where(n => Regex.IsMatch(n.Grupo_Codigo, mdl_INTERNO_Contabilidad_GruposSimple_Modelo.Grupo_Codigo + ".*")
+                            _mdl_INTERNO_Contabilidad_Grupos_Modelo = g_lst_INTERNO_Contabilidad_Grupos_Modelo_.Where(n => Regex.IsMatch(n.Grupo_Codigo, "^" + mdl_INTERNO_Contabilidad_GruposSimple_Modelo.Grupo_Codigo + ".*")
                                                                                                                        && n.idPredefinidoFichero != -1
                                                                                                                        && n.idPredefinidoFichero.Equals(Variables.G_PREDEFINIDOFICHERO_GENERAL_REGULARIZACION.Id)).FirstOrDefault();
                             if (_int_CONTADOR == 1)
@@ -536,7 +539,7 @@ namespace WelneVan.ControlesAuxiliares
                         _bln_DatosFila = false;
                         foreach (var mdl_INTERNO_Contabilidad_GruposSimple_Modelo in g_lst_INTERNO_Contabilidad_GruposSimple_Modelo.OrderByDescending(m => m.Grupo_Codigo))
                         {
-                            _mdl_INTERNO_Contabilidad_Grupos_Modelo = g_lst_INTERNO_Contabilidad_Grupos_Modelo_.Where(n => Regex.IsMatch(n.Grupo_Codigo, mdl_INTERNO_Contabilidad_GruposSimple_Modelo.Grupo_Codigo + ".*")
+                            _mdl_INTERNO_Contabilidad_Grupos_Modelo = g_lst_INTERNO_Contabilidad_Grupos_Modelo_.Where(n => Regex.IsMatch(n.Grupo_Codigo, "^" + mdl_INTERNO_Contabilidad_GruposSimple_Modelo.Grupo_Codigo + ".*")
                                                                                                                        && n.idPredefinidoFichero != -1
                                                                                                                        && n.idPredefinidoFichero.Equals(Variables.G_PREDEFINIDOFICHERO_GENERAL_CIERRE.Id)).FirstOrDefault();
                             if (_int_CONTADOR == 1)
