@@ -572,7 +572,10 @@ namespace WelneVan.ControlesAuxiliares
                 // centres on each point in turn, ending on the last one.
                 bool l_bol_AutoReposicionarMapa = true;
                 //ACTUALIZA LOS DATOS DE LOS MAPAS
-                g_lst_DatosMapa_Modelo.Clear();
+                if (!ReferenceEquals(g_lst_DatosMapa_Modelo, _lst_DatosMapa_Modelo))
+                {
+                    g_lst_DatosMapa_Modelo.Clear();
+                }
                 g_lst_DatosMapa_Modelo = _lst_DatosMapa_Modelo;
                 //LIMPIA LOS PUNTOS
                 g_CapaSituacionPuntos.Markers.Clear();
@@ -637,7 +640,7 @@ namespace WelneVan.ControlesAuxiliares
                     gmc_GPS_Situacion.Zoom = Variables.G_INT_MAPAS_ZOOMINICIAL;
 
                     //SI TIENE MAS DE 1 PUNTO
-                    if (g_lst_DatosMapa_Modelo != null && g_lst_DatosMapa_Modelo.Count > 1)
+                    if (g_lst_DatosMapa_Modelo != null && g_lst_DatosMapa_Modelo.Where(m => m.Posicion_Punto.IsEmpty == false).Count() > 1)
                     {
                         //LATITUD MAS ALTA
                         double l_dbl_MaxLatitude = g_lst_DatosMapa_Modelo.Where(m => m.Posicion_Punto.IsEmpty == false).Max(m => m.Posicion_Punto.Lat);

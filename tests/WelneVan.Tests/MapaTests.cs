@@ -96,6 +96,15 @@ namespace WelneVan.Tests
             Assert.Equal(new PointLatLng(41.0, -1.0), l_gmc.Position);
             Assert.Equal(2, l_gmc.Overlays[0].Markers.Count);
             Assert.Equal(Math.Floor(Math.Log(l_ctu.Width * 360 / 6.0 / 256) / Math.Log(2)) - 1, l_gmc.Zoom);
+            // La lista que devuelve el propio mapa se vuelve a cargar con sus puntos.
+            l_ctu.ActualizarMapa(l_ctu.DatosMapa_Puntos());
+            Assert.Equal(2, l_ctu.DatosMapa_Puntos().Count);
+            Assert.Equal(2, l_gmc.Overlays[0].Markers.Count);
+
+            // Varios registros sin punto: el mapa queda en su zoom inicial, sin puntos.
+            l_ctu.ActualizarMapa(new List<INTERNO_DatosMapa_Modelo> { new INTERNO_DatosMapa_Modelo(), new INTERNO_DatosMapa_Modelo() });
+            Assert.Empty(l_gmc.Overlays[0].Markers);
+            Assert.Equal(Variables.G_INT_MAPAS_ZOOMINICIAL, l_gmc.Zoom);
         });
 
         [Fact]
