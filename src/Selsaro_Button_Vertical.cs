@@ -114,8 +114,9 @@ namespace WelneVan
          Graphics g = e.Graphics;
          SolidBrush brush = new SolidBrush(this.BackColor);
          // The whole client area is refilled with BackColor, covering what the base paint drew,
-         // including the background image and border.
+         // including the border; the background image, if any, is then drawn again stretched.
          g.FillRectangle(brush, ((Button)sender).ClientRectangle);
+         if (BackgroundImage != null) { g.DrawImage(BackgroundImage, ((Button)sender).ClientRectangle); }
          System.Drawing.SizeF stfTamanyo;
          string strTexto = Selsaro_Button_Vertical_TextoVertical;
 
