@@ -86,6 +86,13 @@ namespace WelneVan
             // Adding the same text twice does no harm, because only Contains is checked. Every
             // item showing that text is locked.
             this.g_lst_ListaObjetos_Textos.Add(_str_Elemento);
+            for (int i = 0; i < this.Items.Count; i++)
+            {
+                if (this.Items[i].ToString() == _str_Elemento)
+                {
+                    this.SetItemChecked(i, true);
+                }
+            }
             this.Refresh();
         }
         /// <summary>
@@ -97,7 +104,24 @@ namespace WelneVan
             // Index locks stay with the position, not with the item. If items are removed or
             // inserted, a different item becomes locked.
             this.g_lst_ListaObjetos_Indices.Add(_int_Indice);
+            if (_int_Indice >= 0 && _int_Indice < this.Items.Count)
+            {
+                this.SetItemChecked(_int_Indice, true);
+            }
             this.Refresh();
+        }
+
+        /// <summary>
+        /// Locked items always keep the checked state.
+        /// </summary>
+        /// <param name="ice"></param>
+        protected override void OnItemCheck(ItemCheckEventArgs ice)
+        {
+            if (ice.Index > -1 && ice.Index < this.Items.Count && (this.g_lst_ListaObjetos_Textos.Contains(this.Items[ice.Index].ToString()) || this.g_lst_ListaObjetos_Indices.Contains(ice.Index)))
+            {
+                ice.NewValue = CheckState.Checked;
+            }
+            base.OnItemCheck(ice);
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using Selsaro_Aplicacion.General;
@@ -108,6 +109,9 @@ namespace WelneVan.Tests
             Assert.Equal(4, l_pgb.Selsaro_BarraProgreso_Actualizar);
             l_rdb.PerformClick();
             Assert.False(l_rdb.Checked);
+            Assert.Equal(new object[] { "Dos" }, l_clb.CheckedItems.Cast<object>().ToArray());
+            l_clb.SetItemChecked(1, false);
+            Assert.True(l_clb.GetItemChecked(1));
         });
     }
 }
