@@ -106,7 +106,7 @@ namespace WelneVan
             // painted over.
             if (m.Msg == 0xF)
             {
-                Graphics g = this.CreateGraphics();
+                using (Graphics g = this.CreateGraphics())
                 using (Pen p = new Pen(this.g_clr_borderColor, 2))
                 {
                     g.DrawRectangle(p, this.ClientRectangle);
