@@ -136,7 +136,7 @@ namespace WelneVan
             {
                 // Text is drawn at an offset of 3,2 inside the 1-pixel padding the outer panel
                 // leaves for its border.
-                e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(Color.Black), 3, 2);
+                e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), 3, 2);
             }
             #endregion
 
