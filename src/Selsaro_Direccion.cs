@@ -187,7 +187,8 @@ namespace WelneVan
       //************************
       //*   VALIDACIONES VACIOS  *
       //************************
-      if (ex_txt_CodigoPostal.Text.Trim().Length > 0 || ex_usc_F3_Pais.Selsaro_F3_Codigo.Trim().Length > 0 ||
+      if (ex_txt_Direccion.Text.Trim().Length > 0 ||
+            ex_txt_CodigoPostal.Text.Trim().Length > 0 || ex_usc_F3_Pais.Selsaro_F3_Codigo.Trim().Length > 0 ||
             ex_usc_F3_Pais.Selsaro_F3_Descripcion.Trim().Length > 0 || ex_usc_F3_Provincia.Selsaro_F3_Codigo.Trim().Length > 0 ||
             ex_usc_F3_Provincia.Selsaro_F3_Descripcion.Trim().Length > 0 || ex_usc_F3_Municipio.Selsaro_F3_Codigo.Trim().Length > 0 ||
             ex_usc_F3_Municipio.Selsaro_F3_Descripcion.Trim().Length > 0 || ex_usc_F3_Poblacion.Selsaro_F3_Codigo.Trim().Length > 0 ||

@@ -58,6 +58,8 @@ namespace WelneVan.Tests
             Assert.Equal(-1, F3(l_usc, "Provincia").Selsaro_F3_Id);
             Assert.False(F3(l_usc, "Provincia").Enabled);
             Assert.False(l_usc.ValidarDatos_Obligatorios().TodoCorrecto);
+            Ayuda.Campo<Selsaro_TextBox>(l_usc, "ex_txt_Direccion").Text = "Gran Vía 1";
+            Assert.Equal(Mensajes.G_STR_GENERAL_VALIDACIONES_VACIO(F3(l_usc, "Pais").Selsaro_F3_Titulo), l_usc.ValidarDatos().Mensaje);
 
             F3Tests.Escribir_Y_Salir(F3(l_usc, "Pais"), "Codigo", "PT");
             Assert.True(F3(l_usc, "Provincia").Enabled);
@@ -96,6 +98,8 @@ namespace WelneVan.Tests
             Assert.Equal(40, l_usc_Copia.Obtener_Modelo_Para_Grabacion("2", null, 8, null, null, null).idTipoVia);
 
             l_usc.VaciarDatos();
+            Ayuda.Campo<Selsaro_TextBox>(l_usc, "ex_txt_NombreVia").Text = "Mayor";
+            Assert.False(l_usc.ValidarDatos().TodoCorrecto);
             F3Tests.Escribir_Y_Salir(F3(l_usc, "Pais"), "Codigo", "ES");
             INTERNO_ValorDevuelto_Modelo l_mdl_Validacion = l_usc.ValidarDatos();
             Assert.False(l_mdl_Validacion.TodoCorrecto);
