@@ -248,7 +248,8 @@ namespace WelneVan
             INTERNO_ValorDevuelto_Modelo _mdl_Retorno = new INTERNO_ValorDevuelto_Modelo();
             _mdl_Retorno.TodoCorrecto = true;
 
-            if (ex_txt_CodigoPostal.Text.Trim().Length > 0
+            if (ex_txt_NombreVia.Text.Trim().Length > 0
+                    || ex_txt_CodigoPostal.Text.Trim().Length > 0
                     || ex_txt_Calificador.Text.Trim().Length > 0
                     || ex_txt_NumeroCasa.Text.Trim().Length > 0
                     || ex_txt_Bloque.Text.Trim().Length > 0
