@@ -157,9 +157,9 @@ namespace WelneVan
                 // module must declare it non-public.
                 MethodInfo ejecutar_Obtener_codigo = instance_Obtener_Codigo.GetType().GetMethod(Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_OBTENER_REGISTRO_F3_PORID, BindingFlags.Instance | BindingFlags.NonPublic);
                 // The sixth argument is passed as null into the invoked method's last parameter.
-                // When there are no general values or no active fiscal year, -1 is sent as the
-                // year id; the company id is read before that null check.
-                object[] parametrosCodigo_Obtener_codigo = { g_str_NombreOpcion_BuscarDatos, lng_id, g_P_Base_Contenedor.P_Base_ValoresGenerales.lng_idEmpresa, g_P_Base_Contenedor.P_Base_ValoresGenerales != null && g_P_Base_Contenedor.P_Base_ValoresGenerales.EjercicioActivo != null ? g_P_Base_Contenedor.P_Base_ValoresGenerales.EjercicioActivo.id : -1, lst_Filtro_OpcionPadre_Modelo, null };
+                // When there are no general values, -1 is sent as the company id; when there are
+                // no general values or no active fiscal year, -1 is sent as the year id.
+                object[] parametrosCodigo_Obtener_codigo = { g_str_NombreOpcion_BuscarDatos, lng_id, g_P_Base_Contenedor.P_Base_ValoresGenerales != null ? g_P_Base_Contenedor.P_Base_ValoresGenerales.lng_idEmpresa : -1, g_P_Base_Contenedor.P_Base_ValoresGenerales != null && g_P_Base_Contenedor.P_Base_ValoresGenerales.EjercicioActivo != null ? g_P_Base_Contenedor.P_Base_ValoresGenerales.EjercicioActivo.id : -1, lst_Filtro_OpcionPadre_Modelo, null };
 
                 e.Result = ejecutar_Obtener_codigo.Invoke(instance_Obtener_Codigo, parametrosCodigo_Obtener_codigo);
             }

@@ -147,10 +147,9 @@ namespace WelneVan
                 Object _asmPrincipal_LibreriaSeleccionada = Activator.CreateInstance(_asmTipo_LibreriaSeleccionada);
                 //Cargamos el método para ejecutarlo.
                 MethodInfo _asmMetodoDetalle_LibreriaSeleccionada = _asmPrincipal_LibreriaSeleccionada.GetType().GetMethod(Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_OBTENER_REGISTRO_F3_PORID, BindingFlags.NonPublic | BindingFlags.Instance);
-                // Parameter order must match the loaded method's signature exactly. A missing
-                // active fiscal year is sent as -1, but P_Base_ValoresGenerales itself is
-                // dereferenced without a null check for the company id.
-                Object[] _params = new object[] { g_str_NombreOpcion_BuscarDatos, _lngId, g_P_Base_Contenedor.P_Base_ValoresGenerales.lng_idEmpresa, g_P_Base_Contenedor.P_Base_ValoresGenerales?.EjercicioActivo?.id ?? -1, _lstFiltro_OpcionPadre_Modelo, null};
+                // Parameter order must match the loaded method's signature exactly. Missing
+                // general values or active fiscal year are sent as -1.
+                Object[] _params = new object[] { g_str_NombreOpcion_BuscarDatos, _lngId, g_P_Base_Contenedor.P_Base_ValoresGenerales?.lng_idEmpresa ?? -1, g_P_Base_Contenedor.P_Base_ValoresGenerales?.EjercicioActivo?.id ?? -1, _lstFiltro_OpcionPadre_Modelo, null};
 
                 //Run the method
                 e.Result = _asmMetodoDetalle_LibreriaSeleccionada.Invoke(_asmPrincipal_LibreriaSeleccionada, _params);

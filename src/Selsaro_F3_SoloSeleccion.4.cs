@@ -168,8 +168,8 @@ namespace WelneVan
                 Object[] mParam = new Object[] {
                                                         g_str_NombreOpcion_BuscarDatos,
                                                         m_lng_id,
-                                                        g_P_Base_Contenedor.P_Base_ValoresGenerales.lng_idEmpresa,
-                                                        g_P_Base_Contenedor.P_Base_ValoresGenerales.EjercicioActivo.id,
+                                                        g_P_Base_Contenedor.P_Base_ValoresGenerales != null ? g_P_Base_Contenedor.P_Base_ValoresGenerales.lng_idEmpresa : -1,
+                                                        g_P_Base_Contenedor.P_Base_ValoresGenerales != null && g_P_Base_Contenedor.P_Base_ValoresGenerales.EjercicioActivo != null ? g_P_Base_Contenedor.P_Base_ValoresGenerales.EjercicioActivo.id : -1,
                                                         m_lst_INTERNO_Filtro_OpcionPadre_Modelo,
                                                         null
                                                         };

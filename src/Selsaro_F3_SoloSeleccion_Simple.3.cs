@@ -72,8 +72,8 @@ namespace WelneVan {
                 object[] objArgumentos = new object[] {
                     g_str_NombreOpcion_BuscarDatos,
                     lngIdRegistro,
-                    g_P_Base_Contenedor.P_Base_ValoresGenerales.lng_idEmpresa,
-                    g_P_Base_Contenedor.P_Base_ValoresGenerales.EjercicioActivo.id,
+                    (g_P_Base_Contenedor.P_Base_ValoresGenerales != null) ? g_P_Base_Contenedor.P_Base_ValoresGenerales.lng_idEmpresa : -1L,
+                    (g_P_Base_Contenedor.P_Base_ValoresGenerales != null && g_P_Base_Contenedor.P_Base_ValoresGenerales.EjercicioActivo != null) ? g_P_Base_Contenedor.P_Base_ValoresGenerales.EjercicioActivo.id : -1L,
                     lst_INTERNO_Filtro_OpcionPadre_BBDD_Modelo,
                     null
                 };
