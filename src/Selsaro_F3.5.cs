@@ -1,4 +1,5 @@
 using System;
+using Selsaro_Aplicacion.General;
 
 using System.Windows.Forms;
 
@@ -36,8 +37,8 @@ namespace WelneVan
                         if (selsaro_obj_ConsultaBase != null)
                         {
                             // The property names come from g_obj_ABS_F3. Any exception, including
-                            // from a name the result type lacks, ends the handler silently, so the
-                            // event and focus steps are skipped.
+                            // from a name the result type lacks, ends the handler with an error
+                            // logged and shown, so the event and focus steps are skipped.
                             dynamic valorId = selsaro_obj_ConsultaBase.GetType().GetProperty(g_obj_ABS_F3.NOMBRE_CAMPO_ID()).GetValue(selsaro_obj_ConsultaBase, null);
                             // With a null id nothing on this control changes, but listeners are
                             // still notified and the code box still gets focus.
@@ -151,8 +152,10 @@ namespace WelneVan
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Control_Errores.Errores_Log("", ex, "Selsaro_F3/TareaAsincrona_Buscar_RegistroPorId_Completed");
+                Mensajes.MostrarMensaje(Mensajes.G_SELSARO_F3_ERROR_BUSCAR());
             }
         }
 

@@ -1,5 +1,6 @@
 using Selsaro_Aplicacion.Visualizacion;
 using System;
+using Selsaro_Aplicacion.General;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -36,7 +37,7 @@ namespace WelneVan
                     {
                         // e.Result is expected to be a two-item list: the found record (or null)
                         // first, then the name of the field the user searched from. Any other
-                        // shape throws here and the catch below discards the result silently.
+                        // shape throws here and the catch below logs it and discards the result.
                         List<object> x_lst_Resultado = e.Result as List<object>;
 
                         string x_Campo_Enfocado = x_lst_Resultado[1].ToString();
@@ -383,6 +384,8 @@ namespace WelneVan
             catch (Exception x_exc_e)
             {
                 // Excepcion producida
+                Control_Errores.Errores_Log("", x_exc_e, "Selsaro_F3/TareaAsincrona_Buscar_Completed");
+                Mensajes.MostrarMensaje(Mensajes.G_SELSARO_F3_ERROR_BUSCAR());
             }
             finally
             {

@@ -1,4 +1,5 @@
 using System;
+using Selsaro_Aplicacion.General;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
@@ -17,7 +18,7 @@ namespace WelneVan
         /// </summary>
         private void TareaAsincrona_Buscar_RegistroPorId_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Any exception here is swallowed, so a failure partway through can leave some fields
+            // Any exception here is logged and shown, and a failure partway through can leave some fields
             // updated and others stale, with no event and no focus change.
             try
             {
@@ -32,7 +33,7 @@ namespace WelneVan
                         {
                             // Field values are read by property name through reflection. A
                             // configured name that the record type lacks makes GetProperty return
-                            // null, and the next call throws into the empty catch below.
+                            // null, and the next call throws into the catch below.
                             dynamic objId = registro.GetType().GetProperty(g_obj_ABS_F3.NOMBRE_CAMPO_ID()).GetValue(registro, null);
 
                             //...SI HAY UN REGISTRO
@@ -139,8 +140,10 @@ namespace WelneVan
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Control_Errores.Errores_Log("", ex, "Selsaro_F3_SoloSeleccion_Simple/TareaAsincrona_Buscar_RegistroPorId_Completed");
+                Mensajes.MostrarMensaje(Mensajes.G_SELSARO_F3_ERROR_BUSCAR());
             }
         }
         #endregion

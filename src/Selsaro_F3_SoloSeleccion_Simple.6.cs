@@ -1,4 +1,5 @@
 using System;
+using Selsaro_Aplicacion.General;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -203,7 +204,7 @@ namespace WelneVan
                     }
                 }
             }//Por si no eperamos o ha habido algún error.
-            catch (Exception) { }
+            catch (Exception ex) { Control_Errores.Errores_Log("", ex, "Selsaro_F3_SoloSeleccion_Simple/TareaAsincrona_Buscar_Completed"); Mensajes.MostrarMensaje(Mensajes.G_SELSARO_F3_ERROR_BUSCAR()); }
             finally
             {
                 #region Cerramos "Esperando".
