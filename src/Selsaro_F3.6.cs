@@ -129,15 +129,16 @@ namespace WelneVan
             }
             catch (System.Threading.ThreadAbortException)
             {
-                // Every failure only marks the search as cancelled; no error is logged here.
+                // Every failure marks the search as cancelled.
                 e.Cancel = true;
             }
             catch (Control_Errores)
             {
                 e.Cancel = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Control_Errores.Errores_Log(ex.Message, "Selsaro_F3/TareaAsincrona_Buscar_DoWork");
                 e.Cancel = true;
             }
         }

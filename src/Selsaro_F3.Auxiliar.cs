@@ -113,8 +113,9 @@ namespace WelneVan
             {
                 e.Cancel = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Control_Errores.Errores_Log(ex.Message, "Selsaro_F3/TareaAsincrona_Buscar_DoWork");
                 e.Cancel = true;
             }
         }

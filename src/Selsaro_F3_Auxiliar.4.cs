@@ -169,8 +169,9 @@ namespace WelneVan
                 e.Cancel = true;
                 return;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Control_Errores.Errores_Log(ex.Message, "Selsaro_F3_Auxiliar/TareaAsincrona_Buscar_RegistroPorId_DoWork");
                 e.Cancel = true;
                 return;
             }

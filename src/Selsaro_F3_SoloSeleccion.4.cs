@@ -160,7 +160,7 @@ namespace WelneVan
 
                 // The lookup uses Instance | NonPublic, so only a non-public instance method is
                 // found. If the method is missing or public, met is null, Invoke throws, and the
-                // general catch cancels silently.
+                // general catch logs it and cancels.
                 var met = obj.GetType().GetMethod(Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_OBTENER_REGISTRO_F3_PORID, BindingFlags.Instance | BindingFlags.NonPublic);
                 // The order and types must match the plug-in method's signature: option name,
                 // record id, company id, active fiscal-year id, parent filters (may be null), then
@@ -187,8 +187,9 @@ namespace WelneVan
                 //Si da este error ha de estar filtrado y saber controlarlo debidamente, por eso no lo mostramos
                 e.Cancel = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Control_Errores.Errores_Log(ex.Message, "Selsaro_F3_SoloSeleccion/TareaAsincrona_Buscar_RegistroPorId_DoWork");
                 //Si da este error ha de estar filtrado y saber controlarlo debidamente, por eso no lo mostramos
                 e.Cancel = true;
             }

@@ -79,7 +79,7 @@ namespace WelneVan {
                 };
 
                 // The loaded module's return value becomes the worker result; any failure below
-                // only sets Cancel, so no error reaches the caller.
+                // is logged and only sets Cancel, so no error reaches the caller.
                 e.Result = _MethodInfo.Invoke(_objOpcionLibreria, objArgumentos);
             } catch (ThreadAbortException) {
                 e.Cancel = true;
@@ -88,7 +88,8 @@ namespace WelneVan {
                 System.Threading.Thread.ResetAbort();
             } catch (Control_Errores) {
                 e.Cancel = true;
-            } catch (Exception) {
+            } catch (Exception ex) {
+                Control_Errores.Errores_Log(ex.Message, "Selsaro_F3_SoloSeleccion_Simple/TareaAsincrona_Buscar_RegistroPorId_DoWork");
                 e.Cancel = true;
             }
         }

@@ -108,6 +108,7 @@ namespace WelneVan {
             } catch (Control_Errores) {
                 e.Cancel = true;
             } catch (Exception ex) {
+                Control_Errores.Errores_Log(ex.Message, "Selsaro_F3_SoloSeleccion_Simple/TareaAsincrona_Buscar_DoWork");
                 e.Cancel = true;
             }
 #pragma warning restore 0168
