@@ -3,6 +3,7 @@ namespace WelneVan
     using Selsaro_Aplicacion.Visualizacion;
     using WelneVan.Properties;
     using System;
+    using Selsaro_Aplicacion.General;
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
@@ -159,8 +160,10 @@ namespace WelneVan
                     }
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                Control_Errores.Errores_Log("", ex, "Selsaro_F3_Auxiliar/TareaAsincrona_Buscar_RegistroPorId_Completed");
+                Mensajes.MostrarMensaje(Mensajes.G_SELSARO_F3_ERROR_BUSCAR());
             }
         }
     }
