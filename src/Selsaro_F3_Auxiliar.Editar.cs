@@ -1,4 +1,5 @@
 using System;
+using Selsaro_Aplicacion.General;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Selsaro_Aplicacion.Visualizacion;
@@ -22,7 +23,7 @@ namespace WelneVan
         /// </summary>
         private void TareaAsincrona_Buscar_Completed(System.Object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // Any exception is swallowed, so a failed lookup leaves the field in whatever partial
+            // Any exception is logged and shown, and a failed lookup leaves the field in whatever partial
             // state it reached. The finally block still closes the waiting form.
             try
             {
@@ -45,7 +46,7 @@ namespace WelneVan
                     if (e.Result != null)
                     {
                         // The cast and the index [1] throw if the worker returned any other shape.
-                        // That exception lands in the empty catch.
+                        // That exception lands in the catch.
                         System.Collections.Generic.List<object> resultado_ = (System.Collections.Generic.List<object>)e.Result;
                         // This field name decides which text box holds the user's input and which
                         // one gets filled in. When the search was by description the code box is
@@ -446,8 +447,10 @@ namespace WelneVan
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Control_Errores.Errores_Log("", ex, "Selsaro_F3_Auxiliar/TareaAsincrona_Buscar_Completed");
+                Mensajes.MostrarMensaje(Mensajes.G_SELSARO_F3_ERROR_BUSCAR());
             }
             finally
             {
