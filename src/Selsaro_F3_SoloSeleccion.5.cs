@@ -1,5 +1,6 @@
 using Selsaro_Aplicacion;
 using System;
+using Selsaro_Aplicacion.General;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
@@ -154,6 +155,8 @@ namespace WelneVan
             }
             catch (Exception ex)
             {
+                Control_Errores.Errores_Log("", ex, "Selsaro_F3_SoloSeleccion/TareaAsincrona_Buscar_RegistroPorId_Completed");
+                Mensajes.MostrarMensaje(Mensajes.G_SELSARO_F3_ERROR_BUSCAR());
 
             }
         }
