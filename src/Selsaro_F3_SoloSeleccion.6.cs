@@ -154,8 +154,9 @@ namespace WelneVan
             {
                 e.Cancel = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Control_Errores.Errores_Log(ex.Message, "Selsaro_F3_SoloSeleccion/TareaAsincrona_Buscar_DoWork");
                 e.Cancel = true;
             }
         }
