@@ -1,6 +1,7 @@
 using Selsaro_Aplicacion.Visualizacion;
 using Selsaro_Formularios;
 using System;
+using Selsaro_Aplicacion.General;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -449,8 +450,10 @@ namespace WelneVan
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Control_Errores.Errores_Log("", ex, "Selsaro_F3_SoloSeleccion/TareaAsincrona_Buscar_Completed");
+                Mensajes.MostrarMensaje(Mensajes.G_SELSARO_F3_ERROR_BUSCAR());
             }
             finally
             {
