@@ -39,7 +39,7 @@ namespace WelneVan
                     {
                         ex_txt_Codigo.Selsaro_TextBox_Fondo = Colores.G_COLOR_FONDO_BASE;
                     }
-                    g_lng_id = lo_ID;
+                    g_lng_id = Convert.ToInt64(lo_ID);
 
                     var lo_Codigo = e.REGISTRO_SELECCIONADO.GetType().GetProperty(g_obj_ABS_F3.NOMBRE_CAMPO_CODIGO()).GetValue(e.REGISTRO_SELECCIONADO, null);
 
@@ -61,7 +61,7 @@ namespace WelneVan
                         // an earlier pick.
                         if (lo_FechaBorrado != null)
                         {
-                            ldt_FechaBorrado = lo_FechaBorrado;
+                            ldt_FechaBorrado = Convert.ToDateTime(lo_FechaBorrado);
                         }
 
                         Selsaro_F3_SoloSeleccion_Simple_FechaBorrado = ldt_FechaBorrado;
@@ -76,7 +76,7 @@ namespace WelneVan
 
                         if (lo_IdEjercicio_Baja != null)
                         {
-                            ll_IdEjercicio_Baja = lo_IdEjercicio_Baja;
+                            ll_IdEjercicio_Baja = Convert.ToInt64(lo_IdEjercicio_Baja);
                         }
 
                         Selsaro_F3_SoloSeleccion_Simple_IdEjercicio_Baja = ll_IdEjercicio_Baja;
