@@ -325,8 +325,13 @@ namespace WelneVan
 
             protected override void OnPaint(PaintEventArgs e)
             {
-                // Draws Text in black at offset 3,2, ignoring ForeColor and TextAlign.
-                e.Graphics.DrawString(Text, Font, new SolidBrush(Color.Black), 3, 2);
+                // Draws Text in ForeColor at offset 3,2, aligned according to TextAlign.
+                using (SolidBrush xBrush = new SolidBrush(ForeColor))
+                using (StringFormat xFormato = new StringFormat())
+                {
+                    xFormato.Alignment = TextAlign == HorizontalAlignment.Right ? StringAlignment.Far : (TextAlign == HorizontalAlignment.Center ? StringAlignment.Center : StringAlignment.Near);
+                    e.Graphics.DrawString(Text, Font, xBrush, new RectangleF(3, 2, ClientSize.Width - 6, ClientSize.Height - 2), xFormato);
+                }
             }
 
             private void nud_Refresh(object sender, EventArgs e)
