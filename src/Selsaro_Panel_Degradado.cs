@@ -6,7 +6,7 @@ using System.Drawing.Drawing2D;
 namespace WelneVan
 {
     /// <summary>
-    /// Same gradient panel as the CambioColor version, but painting and message handling sit inside
+    /// Same gradient panel as the CambioColor version, but painting and border drawing sit inside
     /// try blocks that swallow every exception.
     /// </summary>
     public class Selsaro_Panel_Degradado : Panel
@@ -97,11 +97,11 @@ namespace WelneVan
         /// <param name="m"></param>
         protected override void WndProc(ref Message m)
         {
-            // The catch also covers base.WndProc, so any exception raised while handling any
-            // window message is dropped silently.
+            // The catch covers only the custom border drawing; exceptions raised by base.WndProc
+            // propagate normally.
+            base.WndProc(ref m);
             try
             {
-                base.WndProc(ref m);
                 const int l_int_WM_PAINT = 0xF;
                 if (m.Msg == l_int_WM_PAINT)
                 {
@@ -109,9 +109,11 @@ namespace WelneVan
                     // in the border colour goes over the system border.
                     if (this.BorderStyle != System.Windows.Forms.BorderStyle.None)
                     {
-                        Graphics l_Graficos = this.CreateGraphics();
-                        Pen l_lapiz = new Pen(g_clr_Color_Borde, 2);
-                        l_Graficos.DrawRectangle(l_lapiz, this.ClientRectangle);
+                        using (Graphics l_Graficos = this.CreateGraphics())
+                        using (Pen l_lapiz = new Pen(g_clr_Color_Borde, 2))
+                        {
+                            l_Graficos.DrawRectangle(l_lapiz, this.ClientRectangle);
+                        }
                     }
                 }
             }
