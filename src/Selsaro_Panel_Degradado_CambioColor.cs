@@ -72,8 +72,10 @@ namespace WelneVan
 
         private void Selsaro_Panel_Degradado_CambioColor_Paint(object sender, PaintEventArgs e)
         {
-            // LinearGradientBrush throws on an empty rectangle, so painting a panel with zero
-            // width or height raises here because there is no try block.
+            // LinearGradientBrush throws on an empty rectangle, so a panel with zero
+            // width or height paints nothing.
+            if (this.ClientRectangle.Width <= 0 || this.ClientRectangle.Height <= 0)
+                return;
             Brush l_Brocha = new LinearGradientBrush(this.ClientRectangle, Selsaro_Panel_Degradado_CambioColor_Color_Desde, Selsaro_Panel_Degradado_CambioColor_Color_Hasta, Selsaro_Panel_Degradado_CambioColor_TipoDegradado);
             e.Graphics.FillRectangle((Brush)l_Brocha, this.ClientRectangle);
         }
@@ -99,12 +101,14 @@ namespace WelneVan
             {
                 if (this.BorderStyle != System.Windows.Forms.BorderStyle.None)
                 {
-                    Graphics l_Graficos = this.CreateGraphics();
+                    using (Graphics l_Graficos = this.CreateGraphics())
                     // A 2-pixel pen centred on the client rectangle edge shows about 1 pixel along
                     // the top and left, and the right and bottom lines fall partly outside the
                     // visible area.
-                    Pen l_lapiz = new Pen(g_clr_Color_Borde, 2);
-                    l_Graficos.DrawRectangle(l_lapiz, this.ClientRectangle);
+                    using (Pen l_lapiz = new Pen(g_clr_Color_Borde, 2))
+                    {
+                        l_Graficos.DrawRectangle(l_lapiz, this.ClientRectangle);
+                    }
                 }
             }
         }
