@@ -773,6 +773,7 @@ namespace WelneVan
                                 // example, "12345" with the caret at 2 and 2 decimals becomes
                                 // "12,34".
                                 Text = _str_Temporal + "," + Text.Substring(SelectionStart, int.Parse(TXT_Tipo_Decimal_Decimales.ToString()));
+                                SelectionStart = _str_Temporal.Length + 1;
                                 e.Handled = true;
                             }
                         }

@@ -22,6 +22,12 @@ namespace WelneVan.Tests
             KeyPressEventArgs l_kpe = Ayuda.Tecla(l_obj, "txt_KeyPress", '.');
             Assert.False(l_kpe.Handled);
             Assert.Equal(',', l_kpe.KeyChar);
+            // La coma en medio de los dígitos corta los decimales y deja el cursor tras ella.
+            ((TextBox)l_obj).Text = "12345";
+            ((TextBox)l_obj).SelectionStart = 2;
+            Assert.True(Ayuda.Tecla(l_obj, "txt_KeyPress", ',').Handled);
+            Assert.Equal("12,34", ((TextBox)l_obj).Text);
+            Assert.Equal(3, ((TextBox)l_obj).SelectionStart);
         });
 
         [Fact]
