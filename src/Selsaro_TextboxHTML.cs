@@ -332,7 +332,7 @@ namespace WelneVan
             catch (Exception)
             {
                 g_bol_Actualizando_NombreFuente = true;
-                cbo_Fuente_Nombre.Text = FontName.GetName(0);
+                cbo_Fuente_Nombre.Text = FontName?.GetName(0) ?? string.Empty;
                 g_bol_Actualizando_NombreFuente = false;
                 return;
             }
@@ -496,12 +496,19 @@ namespace WelneVan
         {
             get
             {
-                // Returns null when the document is not complete or the command value is not a
-                // string.
+                // Returns null when the document is not complete, the command value is not a
+                // string, or the font is not installed.
                 if (ReadyState != ReadyState.Complete) return null;
                 string h_str_Nombre = g_obj_IHTMLDocument2.queryCommandValue("FontName") as string;
                 if (h_str_Nombre == null) return null;
-                return new FontFamily(h_str_Nombre);
+                try
+                {
+                    return new FontFamily(h_str_Nombre);
+                }
+                catch (ArgumentException)
+                {
+                    return null;
+                }
             }
 
             set
