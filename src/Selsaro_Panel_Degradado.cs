@@ -77,7 +77,7 @@ namespace WelneVan
                 // An empty client rectangle makes the brush constructor throw; the catch below
                 // leaves the panel unpainted instead of failing.
                 Brush l_Brocha = new LinearGradientBrush(this.ClientRectangle, Selsaro_Panel_Degradado_Color_Desde, Selsaro_Panel_Degradado_Color_Hasta, Selsaro_Panel_Degradado_TipoDegradado);
-                e.Graphics.FillRectangle((Brush)l_Brocha, this.ClientRectangle);
+                e.Graphics.FillRectangle(l_Brocha, this.ClientRectangle);
             }
             catch (Exception)
             {

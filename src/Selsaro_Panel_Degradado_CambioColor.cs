@@ -77,7 +77,7 @@ namespace WelneVan
             if (this.ClientRectangle.Width <= 0 || this.ClientRectangle.Height <= 0)
                 return;
             Brush l_Brocha = new LinearGradientBrush(this.ClientRectangle, Selsaro_Panel_Degradado_CambioColor_Color_Desde, Selsaro_Panel_Degradado_CambioColor_Color_Hasta, Selsaro_Panel_Degradado_CambioColor_TipoDegradado);
-            e.Graphics.FillRectangle((Brush)l_Brocha, this.ClientRectangle);
+            e.Graphics.FillRectangle(l_Brocha, this.ClientRectangle);
         }
 
         /// <summary>

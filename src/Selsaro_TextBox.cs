@@ -772,7 +772,7 @@ namespace WelneVan
                                 // after the caret inserts the comma itself and cuts the tail. For
                                 // example, "12345" with the caret at 2 and 2 decimals becomes
                                 // "12,34".
-                                Text = _str_Temporal + "," + Text.Substring(SelectionStart, int.Parse(TXT_Tipo_Decimal_Decimales.ToString()));
+                                Text = _str_Temporal + "," + Text.Substring(SelectionStart, TXT_Tipo_Decimal_Decimales);
                                 SelectionStart = _str_Temporal.Length + 1;
                                 e.Handled = true;
                             }

@@ -504,7 +504,7 @@ namespace WelneVan.ControlesAuxiliares
                 {
                     // Each column reads the model property whose name is its Descripcion_Interna,
                     // so every column name must exist as a property on the model.
-                    DateTime? dtt_Fecha = (DateTime?)((Selsaro_Aplicacion.Modelos_Contabilidad.INTERNO_CTU_Cartera_Compras_Modelo)_mdl_INTERNO_CTU_Cartera_Compras_Modelo).GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTU_Cartera_Compras_Modelo, null);
+                    DateTime? dtt_Fecha = (DateTime?)_mdl_INTERNO_CTU_Cartera_Compras_Modelo.GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTU_Cartera_Compras_Modelo, null);
                     // A null date leaves the cell empty rather than writing a default date.
                     if (dtt_Fecha.HasValue)
                     {
@@ -513,13 +513,13 @@ namespace WelneVan.ControlesAuxiliares
                 }
                 else if (mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.BOOLEANO))
                 {
-                    bool? bol_Valor = (bool?)((Selsaro_Aplicacion.Modelos_Contabilidad.INTERNO_CTU_Cartera_Compras_Modelo)_mdl_INTERNO_CTU_Cartera_Compras_Modelo).GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTU_Cartera_Compras_Modelo, null);
+                    bool? bol_Valor = (bool?)_mdl_INTERNO_CTU_Cartera_Compras_Modelo.GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTU_Cartera_Compras_Modelo, null);
                     // A boolean shows as "X" when true and as an empty string when false or null.
                     ex_dgv_Row.Cells[int_NumeroColumna].Value = (bol_Valor.HasValue && bol_Valor.Value) ? "X" : "";
                 }
                 else if (mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.NUMERICO))
                 {
-                    decimal? dcm_Valor = (decimal?)((Selsaro_Aplicacion.Modelos_Contabilidad.INTERNO_CTU_Cartera_Compras_Modelo)_mdl_INTERNO_CTU_Cartera_Compras_Modelo).GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTU_Cartera_Compras_Modelo, null);
+                    decimal? dcm_Valor = (decimal?)_mdl_INTERNO_CTU_Cartera_Compras_Modelo.GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTU_Cartera_Compras_Modelo, null);
                     // Null numbers leave the cell empty, so they are not shown as zero.
                     if (dcm_Valor.HasValue)
                     {
@@ -528,7 +528,7 @@ namespace WelneVan.ControlesAuxiliares
                 }
                 else if (mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.LONG))
                 {
-                    long? lng_Valor = (long?)((Selsaro_Aplicacion.Modelos_Contabilidad.INTERNO_CTU_Cartera_Compras_Modelo)_mdl_INTERNO_CTU_Cartera_Compras_Modelo).GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTU_Cartera_Compras_Modelo, null);
+                    long? lng_Valor = (long?)_mdl_INTERNO_CTU_Cartera_Compras_Modelo.GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTU_Cartera_Compras_Modelo, null);
                     if (lng_Valor.HasValue)
                     {
                         ex_dgv_Row.Cells[int_NumeroColumna].Value = lng_Valor;
@@ -536,7 +536,7 @@ namespace WelneVan.ControlesAuxiliares
                 }
                 else if (mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.ENTERO))
                 {
-                    int? int_Valor = (int?)((Selsaro_Aplicacion.Modelos_Contabilidad.INTERNO_CTU_Cartera_Compras_Modelo)_mdl_INTERNO_CTU_Cartera_Compras_Modelo).GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTU_Cartera_Compras_Modelo, null);
+                    int? int_Valor = (int?)_mdl_INTERNO_CTU_Cartera_Compras_Modelo.GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTU_Cartera_Compras_Modelo, null);
                     if (int_Valor.HasValue)
                     {
                         ex_dgv_Row.Cells[int_NumeroColumna].Value = int_Valor;
@@ -544,7 +544,7 @@ namespace WelneVan.ControlesAuxiliares
                 }
                 else if (mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.TipoDato.Equals(Enumerados.G_ENUM_TIPOSDATOS.STRING_NUMEROS))
                 {
-                    string str_Valor = (string)((Selsaro_Aplicacion.Modelos_Contabilidad.INTERNO_CTU_Cartera_Compras_Modelo)_mdl_INTERNO_CTU_Cartera_Compras_Modelo).GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTU_Cartera_Compras_Modelo, null);
+                    string str_Valor = (string)_mdl_INTERNO_CTU_Cartera_Compras_Modelo.GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTU_Cartera_Compras_Modelo, null);
                     // Numeric strings are stored as long so they sort as numbers, not as text.
                     // Example: 9 sorts before 10.
                     long? lng_Cuenta = String.IsNullOrEmpty(str_Valor) ? (long?)null : long.Parse(str_Valor);
@@ -556,7 +556,7 @@ namespace WelneVan.ControlesAuxiliares
                 else
                 {
                     // Any other type is copied as returned by the property, with no conversion.
-                    ex_dgv_Row.Cells[int_NumeroColumna].Value = ((Selsaro_Aplicacion.Modelos_Contabilidad.INTERNO_CTU_Cartera_Compras_Modelo)_mdl_INTERNO_CTU_Cartera_Compras_Modelo).GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTU_Cartera_Compras_Modelo, null);
+                    ex_dgv_Row.Cells[int_NumeroColumna].Value = _mdl_INTERNO_CTU_Cartera_Compras_Modelo.GetType().GetProperty(mdl_INTERNO_ABS_Listado_ColumnasDatos_Modelo.Descripcion_Interna).GetValue(_mdl_INTERNO_CTU_Cartera_Compras_Modelo, null);
                 }
 
                 int_NumeroColumna++;
