@@ -59,29 +59,29 @@ namespace WelneVan
                                 // arrives as dynamic.
                                 this.g_lng_id = valorId;
 
-                                dynamic availableCamposbasicos1 = selsaro_obj_ConsultaBase.GetType().GetProperty(g_obj_ABS_F3.NOMBRE_CAMPO_CODIGO()).GetValue(selsaro_obj_ConsultaBase, null);
+                                dynamic valorCodigo = selsaro_obj_ConsultaBase.GetType().GetProperty(g_obj_ABS_F3.NOMBRE_CAMPO_CODIGO()).GetValue(selsaro_obj_ConsultaBase, null);
                                 // A null code or description leaves the previous text in place
                                 // rather than clearing it.
-                                if (availableCamposbasicos1 != null)
+                                if (valorCodigo != null)
                                 {
-                                    ex_txt_Codigo.Text = Convert.ToString(availableCamposbasicos1);
+                                    ex_txt_Codigo.Text = Convert.ToString(valorCodigo);
                                 }
 
-                                dynamic availableCamposbasicos2 = selsaro_obj_ConsultaBase.GetType().GetProperty(g_obj_ABS_F3.NOMBRE_CAMPO_DESCRIPCION()).GetValue(selsaro_obj_ConsultaBase, null);
-                                if (availableCamposbasicos2 != null)
+                                dynamic valorDescripcion = selsaro_obj_ConsultaBase.GetType().GetProperty(g_obj_ABS_F3.NOMBRE_CAMPO_DESCRIPCION()).GetValue(selsaro_obj_ConsultaBase, null);
+                                if (valorDescripcion != null)
                                 {
-                                    ex_txt_Descripcion.Text = availableCamposbasicos2;
+                                    ex_txt_Descripcion.Text = valorDescripcion;
                                 }
 
-                                DateTime? temp = null;
-                                dynamic availableCamposbasicos3 = selsaro_obj_ConsultaBase.GetType().GetProperty(g_obj_ABS_F3.NOMBRE_CAMPO_FECHABORRADO()).GetValue(selsaro_obj_ConsultaBase, null);
-                                if (availableCamposbasicos3 != null)
+                                DateTime? fechaBorrado = null;
+                                dynamic valorFechaBorrado = selsaro_obj_ConsultaBase.GetType().GetProperty(g_obj_ABS_F3.NOMBRE_CAMPO_FECHABORRADO()).GetValue(selsaro_obj_ConsultaBase, null);
+                                if (valorFechaBorrado != null)
                                 {
-                                    temp = availableCamposbasicos3;
+                                    fechaBorrado = valorFechaBorrado;
                                 }
                                 // Unlike code and description, the deletion date is always
                                 // overwritten, with null when the record has none.
-                                Selsaro_F3_FechaBorrado = temp;
+                                Selsaro_F3_FechaBorrado = fechaBorrado;
 
                                 // Auxiliary data is read only when its field name is set and not
                                 // blank. Otherwise the earlier value is kept.

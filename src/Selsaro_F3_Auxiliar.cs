@@ -474,24 +474,24 @@ namespace WelneVan
 
                 #region "Obtenemos el objeto de la opcion"
                 //========================================================================
-                Assembly Assembly_Add = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + g_mdl_INTERNO_OpcionesDetalle_Modelo.nombreLibreria + ".dll");
+                Assembly Assembly_Opciones = Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + "\\" + g_mdl_INTERNO_OpcionesDetalle_Modelo.nombreLibreria + ".dll");
                 // The plug-in is found by name only: the file is "<nombreLibreria>.dll" under
                 // G_STR_LIBRERIA_RUTAINICIAL and the type is
                 // "<nombreLibreria>.<G_STR_LIBRERIA_OPCIONES>". If no option detail was found
                 // (null model), this throws before any search object exists, and the catch below
                 // only logs it, so g_obj_ABS_F3 stays null.
-                Type KlassAdd = Assembly_Add.GetType(g_mdl_INTERNO_OpcionesDetalle_Modelo.nombreLibreria + "." + Variables.G_STR_LIBRERIA_OPCIONES);
-                Object refKlassAdd = Activator.CreateInstance(KlassAdd);
+                Type Tipo_Opciones = Assembly_Opciones.GetType(g_mdl_INTERNO_OpcionesDetalle_Modelo.nombreLibreria + "." + Variables.G_STR_LIBRERIA_OPCIONES);
+                Object obj_Opciones = Activator.CreateInstance(Tipo_Opciones);
                                 // The factory method is looked up as a non-public instance method;
                                 // a public method with that name would not be found, GetMethod
                                 // would return null and the Invoke call would throw.
-                                MethodInfo txtAdd_ = refKlassAdd.GetType().GetMethod(Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_OBTENCION_ABS_F3, BindingFlags.NonPublic | BindingFlags.Instance);
-                object[] parametrosAdd_ = new object[1];
-                parametrosAdd_[0] = g_str_NombreOpcion_BuscarDatos;
+                                MethodInfo metodo_ObtencionABS_F3 = obj_Opciones.GetType().GetMethod(Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_OBTENCION_ABS_F3, BindingFlags.NonPublic | BindingFlags.Instance);
+                object[] parametros_ObtencionABS_F3 = new object[1];
+                parametros_ObtencionABS_F3[0] = g_str_NombreOpcion_BuscarDatos;
                 // The plug-in method receives the option name and must return an ABS_F3; any other
                 // return type makes this cast throw. Later code-box searches use this object to
                 // get the code field name.
-                g_obj_ABS_F3 = (ABS_F3)(txtAdd_.Invoke(refKlassAdd, parametrosAdd_));
+                g_obj_ABS_F3 = (ABS_F3)(metodo_ObtencionABS_F3.Invoke(obj_Opciones, parametros_ObtencionABS_F3));
                 //========================================================================
                 #endregion
 

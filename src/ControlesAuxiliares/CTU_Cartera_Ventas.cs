@@ -267,36 +267,36 @@ namespace WelneVan.ControlesAuxiliares
                         //Metodo Invoke 
                         System.Reflection.Assembly asm = System.Reflection.Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
                         Type type = asm.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
-                        object c = Activator.CreateInstance(type);
+                        object instancia = Activator.CreateInstance(type);
                         // The loader is looked up as a non-public instance method by name. Its
                         // parameters must be (document id, company id) in that order, and it must
                         // return a List<INTERNO_CTU_Cartera_Ventas_Modelo>.
-                        System.Reflection.MethodInfo method = c.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAFACTURASCABECERA_OBTENER_PARA_CTUCARTERAVENTAS_POR_IDFACTURACABECERAVENTA,
+                        System.Reflection.MethodInfo method = instancia.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAFACTURASCABECERA_OBTENER_PARA_CTUCARTERAVENTAS_POR_IDFACTURACABECERAVENTA,
                                     System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                         object[] args = new object[] { _lng_idDocumento, g_mdl_INTERNO_ValoresGenerales_Modelo.lng_idEmpresa };
-                        g_lst_INTERNO_CTU_Cartera_Ventas_Modelo = (List<INTERNO_CTU_Cartera_Ventas_Modelo>)method.Invoke(c, args);
+                        g_lst_INTERNO_CTU_Cartera_Ventas_Modelo = (List<INTERNO_CTU_Cartera_Ventas_Modelo>)method.Invoke(instancia, args);
                     }
                     else if (_obj_ENUM_CTU_CARTERA_VENTAS_TIPODOCUMENTOFILTRO.Equals(Enumerados.G_ENUM_CTU_CARTERA_VENTAS_TIPODOCUMENTOFILTRO.VentasAlbaran))
                     {
                         //Metodo Invoke 
                         System.Reflection.Assembly asm = System.Reflection.Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
                         Type type = asm.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
-                        object c = Activator.CreateInstance(type);
-                        System.Reflection.MethodInfo method = c.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAFACTURASCABECERA_OBTENER_PARA_CTUCARTERAVENTAS_POR_IDALBARANCABECERAVENTA,
+                        object instancia = Activator.CreateInstance(type);
+                        System.Reflection.MethodInfo method = instancia.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAFACTURASCABECERA_OBTENER_PARA_CTUCARTERAVENTAS_POR_IDALBARANCABECERAVENTA,
                                     System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                         object[] args = new object[] { _lng_idDocumento, g_mdl_INTERNO_ValoresGenerales_Modelo.lng_idEmpresa };
-                        g_lst_INTERNO_CTU_Cartera_Ventas_Modelo = (List<INTERNO_CTU_Cartera_Ventas_Modelo>)method.Invoke(c, args);
+                        g_lst_INTERNO_CTU_Cartera_Ventas_Modelo = (List<INTERNO_CTU_Cartera_Ventas_Modelo>)method.Invoke(instancia, args);
                     }
                     else if (_obj_ENUM_CTU_CARTERA_VENTAS_TIPODOCUMENTOFILTRO.Equals(Enumerados.G_ENUM_CTU_CARTERA_VENTAS_TIPODOCUMENTOFILTRO.Cliente))
                     {
                         //Metodo Invoke 
                         System.Reflection.Assembly asm = System.Reflection.Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" + Variables.G_STR_LIBRERIA_VENTAS + ".dll");
                         Type type = asm.GetType(Variables.G_STR_LIBRERIA_VENTAS + "." + Variables.G_STR_LIBRERIA_DATOSVENTAS);
-                        object c = Activator.CreateInstance(type);
-                        System.Reflection.MethodInfo method = c.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAFACTURASCABECERA_OBTENER_PARA_CTUCARTERAVENTAS_POR_CLIENTE,
+                        object instancia = Activator.CreateInstance(type);
+                        System.Reflection.MethodInfo method = instancia.GetType().GetMethod(Variables.G_STR_LIBRERIA_DATOSVENTAS_PROCEDIMIENTO_VTAFACTURASCABECERA_OBTENER_PARA_CTUCARTERAVENTAS_POR_CLIENTE,
                                     System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                         object[] args = new object[] { _lng_idDocumento, g_mdl_INTERNO_ValoresGenerales_Modelo.lng_idEmpresa };
-                        g_lst_INTERNO_CTU_Cartera_Ventas_Modelo = (List<INTERNO_CTU_Cartera_Ventas_Modelo>)method.Invoke(c, args);
+                        g_lst_INTERNO_CTU_Cartera_Ventas_Modelo = (List<INTERNO_CTU_Cartera_Ventas_Modelo>)method.Invoke(instancia, args);
                     }
                 }
 
@@ -1031,8 +1031,8 @@ namespace WelneVan.ControlesAuxiliares
                     INTERNO_OpcionesDetalle_Modelo mdl_INTERNO_OpcionesDetalle_Modelo = Selsaro_General.Datos_Generales.PRV_Opciones_Buscar_Detalles(_str_OpcionVer);
                     System.Reflection.Assembly asm = System.Reflection.Assembly.LoadFrom(Variables.G_STR_LIBRERIA_RUTAINICIAL + @"\" + _str_PathLibreria + ".dll");
                     Type type = asm.GetType(_str_PathLibreria + "." + Variables.G_STR_LIBRERIA_OPCIONES);
-                    object c = Activator.CreateInstance(type);
-                    System.Reflection.MethodInfo method = c.GetType().GetMethod(Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_MOSTRAR_EN_MANTENIMIENTO, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    object instancia = Activator.CreateInstance(type);
+                    System.Reflection.MethodInfo method = instancia.GetType().GetMethod(Variables.G_STR_LIBRERIA_OPCIONES_PROCEDIMIENTO_MOSTRAR_EN_MANTENIMIENTO, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                     List<INTERNO_CampoValor_Modelo> lst_INTERNO_CampoValor_Modelo = null;
                     // The target method is found by name among non-public instance methods. These
                     // arguments must follow its parameter order exactly.
@@ -1045,7 +1045,7 @@ namespace WelneVan.ControlesAuxiliares
                         mdl_INTERNO_OpcionesDetalle_Modelo,
                         _lng_IdDocumento,
                         "","",null,lst_INTERNO_CampoValor_Modelo};
-                    method.Invoke(c, args);
+                    method.Invoke(instancia, args);
                 }
             }
             catch (Exception ex)
