@@ -115,7 +115,7 @@ namespace WelneVan
             }
             catch (Exception ex)
             {
-                Control_Errores.Errores_Log(ex.Message, "Selsaro_F3/TareaAsincrona_Buscar_DoWork");
+                Control_Errores.Errores_Log(ex.Message, "Selsaro_F3_Auxiliar/TareaAsincrona_Buscar_DoWork");
                 e.Cancel = true;
             }
         }
