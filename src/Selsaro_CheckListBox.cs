@@ -49,7 +49,7 @@ namespace WelneVan
                     string listItem = this.Items[e.Index].ToString();
 
                     // Blocked items are drawn as a checked and disabled CheckBox.
-                    if (this.g_lst_ListaObjetos_Textos.Contains(listItem) || this.g_lst_ListaObjetos_Indices.Contains(e.Index))
+                    if (Bloqueado(e.Index))
                     {
                         var checkBoxstate = CheckBoxState.CheckedDisabled;
                         Size size = CheckBoxRenderer.GetGlyphSize(e.Graphics, checkBoxstate);
@@ -112,12 +112,20 @@ namespace WelneVan
         }
 
         /// <summary>
+        /// An item is locked by its displayed text or by its position.
+        /// </summary>
+        private bool Bloqueado(int _int_Indice)
+        {
+            return this.g_lst_ListaObjetos_Textos.Contains(this.Items[_int_Indice].ToString()) || this.g_lst_ListaObjetos_Indices.Contains(_int_Indice);
+        }
+
+        /// <summary>
         /// Locked items always keep the checked state.
         /// </summary>
         /// <param name="ice"></param>
         protected override void OnItemCheck(ItemCheckEventArgs ice)
         {
-            if (ice.Index > -1 && ice.Index < this.Items.Count && (this.g_lst_ListaObjetos_Textos.Contains(this.Items[ice.Index].ToString()) || this.g_lst_ListaObjetos_Indices.Contains(ice.Index)))
+            if (ice.Index > -1 && ice.Index < this.Items.Count && Bloqueado(ice.Index))
             {
                 ice.NewValue = CheckState.Checked;
             }
