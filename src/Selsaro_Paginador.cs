@@ -94,20 +94,19 @@ namespace WelneVan
         private int g_int_txt_ValorPaginaActual = 1;
         public int txt_ValorPaginaActual
         {
-            // Reading this has a side effect: an empty or blank box is reset to "1" and 1 is
-            // returned.
+            // Reading this has a side effect: an empty, blank or non-numeric box is reset to "1"
+            // and 1 is returned.
             get 
             {
                 // En caso no tenga valor, lo inicializa con el mínimo
                 g_int_txt_ValorPaginaActual = 1;
 
                 // En caso exista valor, lo coloca en la variable correspondiente
-                if (ex_txt_PaginaActual.Text.Trim().Length > 0)
+                // Pasted text is not filtered by the keys, so it may not be a valid int, for
+                // example digits past int.MaxValue or text with inner spaces.
+                if (ex_txt_PaginaActual.Text.Trim().Length > 0 && int.TryParse(ex_txt_PaginaActual.Text, out int l_int_Pagina))
                 {
-                    // Throws if the text is not a valid int, for example digits pasted past
-                    // int.MaxValue or text with inner spaces; key filtering does not stop pasted
-                    // text.
-                    g_int_txt_ValorPaginaActual = int.Parse(ex_txt_PaginaActual.Text);
+                    g_int_txt_ValorPaginaActual = l_int_Pagina;
                 }
                 else
                 {

@@ -28,6 +28,9 @@ namespace WelneVan.Tests
             Ayuda.Llamar(l_pag, "btn_Siguiente_Click", l_pag, EventArgs.Empty);
             Assert.Same(l_pag, l_obj_Emisor);
             Assert.True(Ayuda.Tecla(l_pag, "txt_PaginaActual_KeyPress", 'x').Handled);
+            // Un texto pegado que no es un número se toma como la página 1.
+            Ayuda.Campo<Selsaro_TextBox>(l_pag, "ex_txt_PaginaActual").Text = "99999999999";
+            Assert.Equal(1, l_pag.txt_ValorPaginaActual);
             l_pag.PaginasTotales = 1;
             l_pag.PaginaActual = 0;
             Assert.False(Ayuda.Campo<Button>(l_pag, "ex_btn_Anterior").Enabled);
