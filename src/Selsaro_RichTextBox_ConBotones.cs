@@ -181,8 +181,9 @@ namespace WelneVan
         private void ex_cbo_Fuentes_Nombre_SelectionChangeCommitted(object sender, EventArgs e)
         {
             // Name and size come from the combos and only the style is kept from the selection, so
-            // changing the font never drops bold, italic and the like.
-            ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_cbo_Fuentes_Nombre.SelectedItem.ToString(), float.Parse(ex_cbo_Fuentes_Dimension.SelectedItem.ToString()), ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont.Style);
+            // changing the font never drops bold, italic and the like. A selection that mixes
+            // fonts has no SelectionFont and no one style to keep, and gets the regular one.
+            ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_cbo_Fuentes_Nombre.SelectedItem.ToString(), float.Parse(ex_cbo_Fuentes_Dimension.SelectedItem.ToString()), ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont?.Style ?? FontStyle.Regular);
             if (!ex_rtb_Texto.Selsaro_RichTextBox_TieneFoco)
             {
                 ex_rtb_Texto.Focus();
@@ -191,7 +192,7 @@ namespace WelneVan
 
         private void ex_cbo_Fuentes_Dimension_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_cbo_Fuentes_Nombre.SelectedItem.ToString(), float.Parse(ex_cbo_Fuentes_Dimension.SelectedItem.ToString()), ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont.Style);
+            ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_cbo_Fuentes_Nombre.SelectedItem.ToString(), float.Parse(ex_cbo_Fuentes_Dimension.SelectedItem.ToString()), ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont?.Style ?? FontStyle.Regular);
         }
 
         private void btn_Negrita_Click(object sender, EventArgs e)
@@ -311,7 +312,7 @@ namespace WelneVan
             // subscript and superscript are never active together.
             if (ex_rtb_Texto.Selsaro_RichTexBox_CharOffset == 3)
             {
-                ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_rtb_Texto.Font.FontFamily, float.Parse(ex_cbo_Fuentes_Dimension.SelectedItem.ToString()), ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont.Style);
+                ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_rtb_Texto.Font.FontFamily, float.Parse(ex_cbo_Fuentes_Dimension.SelectedItem.ToString()), ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont?.Style ?? FontStyle.Regular);
                 btn_Superindice.BackColor = System.Drawing.SystemColors.Control;
                 ex_rtb_Texto.Selsaro_RichTexBox_CharOffset = 0;
             }
@@ -321,14 +322,14 @@ namespace WelneVan
             if (ex_rtb_Texto.Selsaro_RichTexBox_CharOffset == -1)
             {
                 ex_rtb_Texto.Selsaro_RichTexBox_CharOffset = 0;
-                ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_rtb_Texto.Font.FontFamily, float.Parse(ex_cbo_Fuentes_Dimension.SelectedItem.ToString()), ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont.Style);
+                ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_rtb_Texto.Font.FontFamily, float.Parse(ex_cbo_Fuentes_Dimension.SelectedItem.ToString()), ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont?.Style ?? FontStyle.Regular);
                 btn_Subindice.BackColor = System.Drawing.SystemColors.Control;
             }
             else
             {
                 ex_rtb_Texto.Selsaro_RichTexBox_CharOffset = -1;
                 // Subscript is drawn at half the combo size. For example, 12 becomes 6.
-                ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_cbo_Fuentes_Nombre.SelectedItem.ToString(), float.Parse(ex_cbo_Fuentes_Dimension.SelectedItem.ToString()) / 2, ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont.Style);
+                ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_cbo_Fuentes_Nombre.SelectedItem.ToString(), float.Parse(ex_cbo_Fuentes_Dimension.SelectedItem.ToString()) / 2, ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont?.Style ?? FontStyle.Regular);
                 btn_Subindice.BackColor = SystemColors.ControlDark;
             }
         }
@@ -339,7 +340,7 @@ namespace WelneVan
             // superscript is toggled.
             if (ex_rtb_Texto.Selsaro_RichTexBox_CharOffset == -1)
             {
-                ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_rtb_Texto.Font.FontFamily, float.Parse(ex_cbo_Fuentes_Dimension.SelectedItem.ToString()), ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont.Style);
+                ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_rtb_Texto.Font.FontFamily, float.Parse(ex_cbo_Fuentes_Dimension.SelectedItem.ToString()), ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont?.Style ?? FontStyle.Regular);
                 btn_Subindice.BackColor = System.Drawing.SystemColors.Control;
                 ex_rtb_Texto.Selsaro_RichTexBox_CharOffset = 0;
             }
@@ -347,14 +348,14 @@ namespace WelneVan
             if (ex_rtb_Texto.Selsaro_RichTexBox_CharOffset == 3)
             {
                 ex_rtb_Texto.Selsaro_RichTexBox_CharOffset = 0;
-                ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_rtb_Texto.Font.FontFamily, float.Parse(ex_cbo_Fuentes_Dimension.SelectedItem.ToString()), ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont.Style);
+                ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_rtb_Texto.Font.FontFamily, float.Parse(ex_cbo_Fuentes_Dimension.SelectedItem.ToString()), ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont?.Style ?? FontStyle.Regular);
                 btn_Superindice.BackColor = System.Drawing.SystemColors.Control;
             }
             else
             {
                 // Superscript uses offset 3 and half the combo size. For example, 16 becomes 8.
                 ex_rtb_Texto.Selsaro_RichTexBox_CharOffset = 3;
-                ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_cbo_Fuentes_Nombre.SelectedItem.ToString(), float.Parse(ex_cbo_Fuentes_Dimension.SelectedItem.ToString()) / 2, ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont.Style);
+                ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_cbo_Fuentes_Nombre.SelectedItem.ToString(), float.Parse(ex_cbo_Fuentes_Dimension.SelectedItem.ToString()) / 2, ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont?.Style ?? FontStyle.Regular);
                 btn_Superindice.BackColor = SystemColors.ControlDark;
             }
         }
@@ -441,7 +442,7 @@ namespace WelneVan
                 {
                     // The combo is updated after the font, so the combo and the selection show the
                     // same size.
-                    ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_cbo_Fuentes_Nombre.SelectedItem.ToString(), float.Parse(p_INTERNO_ComboBox_Modelo.Identificador.ToString()), ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont.Style);
+                    ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_cbo_Fuentes_Nombre.SelectedItem.ToString(), float.Parse(p_INTERNO_ComboBox_Modelo.Identificador.ToString()), ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont?.Style ?? FontStyle.Regular);
                     ex_cbo_Fuentes_Dimension.SelectedItem = p_INTERNO_ComboBox_Modelo;
                 }
             }
@@ -466,7 +467,7 @@ namespace WelneVan
                 var p_INTERNO_ComboBox_Modelo = g_lst_INTERNO_ComboBox_Modelo_Dimension.Where(m => Convert.ToInt32(m.Identificador) < int_valorPrevio).Last();
                 if (p_INTERNO_ComboBox_Modelo != null)
                 {
-                    ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_cbo_Fuentes_Nombre.SelectedItem.ToString(), float.Parse(p_INTERNO_ComboBox_Modelo.Identificador.ToString()), ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont.Style);
+                    ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont = new Font(ex_cbo_Fuentes_Nombre.SelectedItem.ToString(), float.Parse(p_INTERNO_ComboBox_Modelo.Identificador.ToString()), ex_rtb_Texto.Selsaro_RichTextBox_SelectionFont?.Style ?? FontStyle.Regular);
                     ex_cbo_Fuentes_Dimension.SelectedItem = p_INTERNO_ComboBox_Modelo;
                 }
             }
@@ -518,13 +519,14 @@ namespace WelneVan
 
         /// <summary>
         /// Numbered list. An indent of exactly 30 is read as "list already on", and clicking again
-        /// only clears the indent.
+        /// clears the indent and ends the list.
         /// </summary>
         private void btn_ListadoNumerico_Click(object sender, EventArgs e)
         {
             if (ex_rtb_Texto.Selsaro_RichTextBox_SelectionIndent == 30)
             {
                 ex_rtb_Texto.Selsaro_RichTextBox_SelectionIndent = 0;
+                g_bol_ListadoNumerico = false;
             }
             else
             {
@@ -847,10 +849,12 @@ namespace WelneVan
                 if (g_bol_ListadoNumerico)
                 {
                     string currentText = ex_rtb_Texto.Text;
-                    // Measures the text between the last '.' and the last '\n'. For example, "1.
-                    // Hola\n" gives ". Hola", length 6, while an empty item "2. \n" gives ".",
-                    // length 1.
-                    int length = currentText.Substring(currentText.LastIndexOf("."), currentText.LastIndexOf("\n") - currentText.LastIndexOf(".")).Trim().Length;
+                    // Measures the text between the '.' of the item's number and the last '\n'.
+                    // For example, "1. Hola.\n" gives ". Hola.", length 7, while an empty item
+                    // "2. \n" gives ".", length 1.
+                    int l_int_Numero = currentText.LastIndexOf(g_int_ListadoNumerico_Numero + ". ");
+                    int l_int_Punto = l_int_Numero + g_int_ListadoNumerico_Numero.ToString().Length;
+                    int length = currentText.Substring(l_int_Punto, currentText.LastIndexOf("\n") - l_int_Punto).Trim().Length;
 
                     // More than 2 characters means the previous item had content, so the next
                     // number is written at the caret.
@@ -864,7 +868,7 @@ namespace WelneVan
                         // An empty item ends the list. The text is cut just before the item's
                         // number, a newline is added back, and both the indent and the list flag
                         // are reset.
-                        ex_rtb_Texto.Text = currentText.Substring(0, currentText.LastIndexOf(".") - 1);
+                        ex_rtb_Texto.Text = currentText.Substring(0, l_int_Numero);
                         ex_rtb_Texto.Selsaro_RichTextBox_SelectionStart = ex_rtb_Texto.Text.Length;
                         ex_rtb_Texto.Text += "\n";
                         ex_rtb_Texto.Selsaro_RichTextBox_SelectionIndent = 0;
@@ -880,11 +884,11 @@ namespace WelneVan
 
         private void ex_rtb_Texto_Selsaro_RichTextBox_Evento_GotFocus(object sender, EventArgs e)
         {
-            // When the editor receives focus with text selected, the start is moved to the
-            // selection length. This changes which text stays selected.
+            // When the editor receives focus with text selected, the selection is set again from
+            // its own start, so the same text stays selected.
             if (ex_rtb_Texto.Selsaro_RichTextBox_SelectedText.Length > 0)
             {
-                ex_rtb_Texto.Selsaro_RichTextBox_SelectionStart = ex_rtb_Texto.Selsaro_RichTextBox_SelectedText.Length;
+                ex_rtb_Texto.Selsaro_RichTextBox_SelectionStart = ex_rtb_Texto.Selsaro_RichTextBox_SelectionStart;
             }
         }
 

@@ -76,6 +76,36 @@ namespace WelneVan.Tests
             l_rtb.Selsaro_RichTextBox_SelectionLength = 3;
             Pulsar(l_usc, "btn_Cortar");
             Assert.Equal("uno", l_usc.Text.TrimEnd());
+
+            // Un elemento que acaba en punto sigue la lista; uno vacío la acaba.
+            l_usc.Text = "dos.";
+            l_rtb.Selsaro_RichTextBox_SelectionStart = 0;
+            l_rtb.Selsaro_RichTextBox_SelectionLength = 4;
+            Pulsar(l_usc, "btn_ListadoNumerico");
+            for (int i = 0; i < 2; i++)
+            {
+                l_rtb.Selsaro_RichTextBox_SelectionStart = l_usc.Text.Length;
+                l_rtb.Selsaro_RichTextBox_SelectedText = "\n";
+                Ayuda.Llamar(l_usc, "ex_rtb_Texto_Selsaro_RichTextBox_Evento_KeyUp", l_rtb, new KeyEventArgs(Keys.Return));
+                Assert.Equal(i == 0 ? "1. dos.\n2. " : "1. dos.\n\n", l_usc.Text);
+            }
+
+            // Con fuentes mezcladas en la selección, los combos, A+, A- y los índices dan una fuente a toda ella.
+            foreach (string l_str_Metodo in new[] { "ex_cbo_Fuentes_Nombre_SelectionChangeCommitted", "ex_cbo_Fuentes_Dimension_SelectionChangeCommitted", "btn_Aumentar_Click", "btn_Disminuir_Click", "btn_Subindice_Click", "btn_Superindice_Click" })
+            {
+                l_rtb.Selsaro_RichTextBox_SelectionStart = 3;
+                l_rtb.Selsaro_RichTextBox_SelectionLength = 3;
+                l_rtb.Selsaro_RichTextBox_SelectionFont = new Font(l_rtb.Font, FontStyle.Bold);
+                l_rtb.Selsaro_RichTextBox_SelectionStart = 1;
+                l_rtb.Selsaro_RichTextBox_SelectionLength = 4;
+                Ayuda.Llamar(l_usc, l_str_Metodo, l_usc, EventArgs.Empty);
+                Assert.NotNull(l_rtb.Selsaro_RichTextBox_SelectionFont);
+            }
+            // Al volver el foco, la selección sigue.
+            l_rtb.Selsaro_RichTextBox_SelectionStart = 5;
+            l_rtb.Selsaro_RichTextBox_SelectionLength = 2;
+            Ayuda.Llamar(l_usc, "ex_rtb_Texto_Selsaro_RichTextBox_Evento_GotFocus", l_rtb, EventArgs.Empty);
+            Assert.Equal(5, l_rtb.Selsaro_RichTextBox_SelectionStart);
         });
 
         [Fact]
