@@ -406,13 +406,13 @@ namespace WelneVan.ControlesAuxiliares
                                     _int_CONTADOR = 1;
                                     foreach (var mdl_INTERNO_Contabilidad_GruposSimple_Modelo in g_lst_INTERNO_Contabilidad_GruposSimple_Modelo.OrderByDescending(m => m.Grupo_Codigo))
                                     {
-                                        // The monthly lookup doesn't filter on
-                                        // idPredefinidoFichero. A month row can therefore show the
-                                        // same row that was matched as opening, regularization or
-                                        // closing, if that row also carries this year and month.
+                                        // Only rows with no predefined file (-1) count as month
+                                        // data, so an opening, regularization or closing row that
+                                        // carries this year and month is not counted twice.
                                         _mdl_INTERNO_Contabilidad_Grupos_Modelo = g_lst_INTERNO_Contabilidad_Grupos_Modelo_.Where(n => Regex.IsMatch(n.Grupo_Codigo, "^" + mdl_INTERNO_Contabilidad_GruposSimple_Modelo.Grupo_Codigo + ".*")
                                                                                                                                && n.Anyo.Equals(_int_Anyo)
-                                                                                                                               && n.Mes.Equals(_int_Mes)).FirstOrDefault();
+                                                                                                                               && n.Mes.Equals(_int_Mes)
+                                                                                                                               && n.idPredefinidoFichero == -1).FirstOrDefault();
                                         // The year suffix is cleared after the first month shown.
                                         // Only the first visible month of each calendar year
                                         // carries "(yyyy)".

@@ -296,7 +296,8 @@ namespace WelneVan.ControlesAuxiliares
                             {
                                 // A month with no data still produces a row (zeros), so every
                                 // month in range shows up even when the account had no movement.
-                                _mdl_INTERNO_Contabilidad_Saldo_Modelo = g_lst_INTERNO_Contabilidad_Saldo_Modelo.Where(n => (n.Anyo.Equals(int_Anyo) && n.Mes.Equals(int_Mes))).FirstOrDefault();
+                                // Opening, regularization and closing rows are not month data.
+                                _mdl_INTERNO_Contabilidad_Saldo_Modelo = g_lst_INTERNO_Contabilidad_Saldo_Modelo.Where(n => (n.Anyo.Equals(int_Anyo) && n.Mes.Equals(int_Mes) && n.idPredefinidoFichero == -1)).FirstOrDefault();
 
                                 g_int_TotalRegistrosInsertados += 1;
                                 ((BackgroundWorker)sender).ReportProgress(2, Transformar_Modelo_A_Row(_mdl_INTERNO_Contabilidad_Saldo_Modelo, _str_AuxAnyo, int_Mes, false));
